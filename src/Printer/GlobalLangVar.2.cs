@@ -71,6 +71,22 @@ namespace BRITETO.Printer
         public static string SCmn_ResourceMine_RestoreFactorySetting = "";
         //   恢复出厂设置成功,正在重新起动打印机..
         public static string SCmn_ResourceMine_RestoreOKRestaring = "";
+        //  串口
+        public static string SCmn_ResourceMine_ComTitle = "";
+        //  蓝牙
+        public static string SCmn_ResourceMine_BtTitle = "";
+        //  所有文件
+        public static string SCmn_ResourceMine_allFile = "";
+        //  请选择文件
+        public static string SCmn_ResourceMine_noChoiceFile = "";
+        //  下载成功
+        public static string SCmn_ResourceMine_downloadSuccess = "";
+        //  请重新起动打印机
+        public static string SCmn_ResourceMine_Prompt_RestartPrinter = "";
+        //  下载失败,请重新起动打印机
+        public static string SCmn_ResourceMine_fontDownloadFailureAndRestartPrinter = "";
+        //  原因:
+        public static string SCmn_ResourceMine_errorCause = "";
 
         #endregion
 

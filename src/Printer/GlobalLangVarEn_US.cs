@@ -1,4 +1,3 @@
-using BRITETO;
 using BRITETO.Printer;
 using System;
 using System.Management;
@@ -595,6 +594,21 @@ namespace BRITETO.Printer
             SLang_All_00240513_05 = "Single USB";
             SLang_All_00240513_06 = "Non single USB";
             SLang_All_00240513_07 = "Half Cutting Blade Steps";
+
+            // The texts of ResourceMine.
+            SCmn_ResourceMine_SettingsSuccess = "Settings saved successfully";
+            SCmn_ResourceMine_SavingSettingOK = "Settings saved";
+            SCmn_ResourceMine_SetOKRestaring = "Setting; the printer restarts when the setting succeeds";
+            SCmn_ResourceMine_SettingsFailure = "Saving the settings failed!";
+            SCmn_ResourceMine_WaitForRestaring = "Restarting the printer... please wait";
+            SCmn_ResourceMine_ComTitle = "Serial port";
+            SCmn_ResourceMine_BtTitle = "Bluetooth";
+            SCmn_ResourceMine_allFile = "All files (*.*)";
+            SCmn_ResourceMine_noChoiceFile = "Please choose a file";
+            SCmn_ResourceMine_downloadSuccess = "Download succeeded. ";
+            SCmn_ResourceMine_Prompt_RestartPrinter = "Please restart the printer.";
+            SCmn_ResourceMine_fontDownloadFailureAndRestartPrinter = "Download failed; please restart the printer. ";
+            SCmn_ResourceMine_errorCause = "Cause: ";
         }
 
         /// <summary>
@@ -835,6 +849,21 @@ namespace BRITETO.Printer
             SLang_Pos_00010082_12 = "MAC地址";
             //10-85【+100083】多链接功能
             SLang_Pos_00010083_11 = "多链接功能";
+
+            // The texts of ResourceMine.
+            SCmn_ResourceMine_SettingsSuccess = "Configuración guardada correctamente";
+            SCmn_ResourceMine_SavingSettingOK = "Configuración guardada";
+            SCmn_ResourceMine_SetOKRestaring = "Configurando; la impresora se reinicia cuando la configuración tenga éxito";
+            SCmn_ResourceMine_SettingsFailure = "¡No se pudo guardar la configuración!";
+            SCmn_ResourceMine_WaitForRestaring = "Reiniciando la impresora... espere";
+            SCmn_ResourceMine_ComTitle = "Puerto serie";
+            SCmn_ResourceMine_BtTitle = "Bluetooth";
+            SCmn_ResourceMine_allFile = "Todos los archivos (*.*)";
+            SCmn_ResourceMine_noChoiceFile = "Elija un archivo";
+            SCmn_ResourceMine_downloadSuccess = "Descarga correcta. ";
+            SCmn_ResourceMine_Prompt_RestartPrinter = "Reinicie la impresora.";
+            SCmn_ResourceMine_fontDownloadFailureAndRestartPrinter = "La descarga falló; reinicie la impresora. ";
+            SCmn_ResourceMine_errorCause = "Causa: ";
         }
     }
 }

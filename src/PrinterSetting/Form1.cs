@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using BRITETO.Printer;
-using BRITETO.PrinterConfigure;
+using BRITETO.Printer.PrinterConfigure;
 
 namespace BRITETO.PrinterSetting
 {
