@@ -609,6 +609,14 @@ namespace BRITETO.Printer
             SCmn_ResourceMine_Prompt_RestartPrinter = "Please restart the printer.";
             SCmn_ResourceMine_fontDownloadFailureAndRestartPrinter = "Download failed; please restart the printer. ";
             SCmn_ResourceMine_errorCause = "Cause: ";
+
+            // Form1 texts.
+
+            // FormSetting_TP585 texts.
+
+            // FormSetting_TP80BE texts.
+
+            // uscDFUUpdata texts.
         }
 
         /// <summary>
@@ -864,6 +872,14 @@ namespace BRITETO.Printer
             SCmn_ResourceMine_Prompt_RestartPrinter = "Reinicie la impresora.";
             SCmn_ResourceMine_fontDownloadFailureAndRestartPrinter = "La descarga falló; reinicie la impresora. ";
             SCmn_ResourceMine_errorCause = "Causa: ";
+
+            // Form1 texts.
+
+            // FormSetting_TP585 texts.
+
+            // FormSetting_TP80BE texts.
+
+            // uscDFUUpdata texts.
         }
     }
 }
