@@ -31,7 +31,7 @@ namespace BRITETO.Printer
         public static String TP80TakePaperUseGDS = ",TP80N-M,";
         public static String TPSettingNoCrean = ",TP582G,";
         public static String TP808NoPaperReprinting = ",TP808,TP808S,TP809,";
-        public static String TP808SetLanguage = ",TP808S,";
+        public static String TP808SetLanguage = ",TP808,TP808S,";
         public static String FormConfigurationPrinting_TP808 = ",TP808,TP808S,TP809,";
         public static String FormConfigurationPrinting_TP809 = ",TP809,";
         public static String KeyCMD = ",TP805L,";

@@ -611,6 +611,16 @@ namespace BRITETO.Printer
             SCmn_ResourceMine_errorCause = "Cause: ";
 
             // Form1 texts.
+            SLang_All_00210091_11 = "Parameters";
+            SLang_All_00210186_11 = "Character font";
+            SLang_All_00210258_15 = "Flash after cut";
+            SLang_All_00010002_11 = ": ";
+            SLang_All_00010023_11 = "not supported";
+            SLang_All_00010024_11 = "read and write";
+            SLang_All_00010026_13 = "write only";
+            SLang_Pos_00010005_11 = "Support: ";
+            SLang_Pos_00010004_11 = "can be set (0 to 60)";
+            SLang_Pos_00010003_11 = "not supported";
 
             // FormSetting_TP585 texts.
 
@@ -874,6 +884,21 @@ namespace BRITETO.Printer
             SCmn_ResourceMine_errorCause = "Causa: ";
 
             // Form1 texts.
+            SLang_All_00210091_11 = "Parámetros";
+            SLang_All_00210186_11 = "Fuente de caracteres";
+            SLang_All_00210258_15 = "Destello tras el corte";
+            SLang_All_00010002_11 = ": ";
+            SLang_All_00010023_11 = "no admitido";
+            SLang_All_00010024_11 = "lectura y escritura";
+            SLang_All_00010026_13 = "solo escritura";
+            SLang_Pos_00010005_11 = "Soporte: ";
+            SLang_Pos_00010004_11 = "se puede configurar (0 a 60)";
+            SLang_Pos_00010003_11 = "no admitido";
+            SLang_Pos_00010001_12 = "Tiempo de parpadeo de la luz de señal";
+            UTF8_Pos_00010001_11 = "Modo de entrada UTF-8:";
+            SLang_All_00240508_01 = "Reimpresión tras falta de papel";
+            SLang_All_00240508_02 = "Seleccione el modo UTF-8";
+            SLang_All_00240513_07 = "Pasos de la cuchilla de medio corte";
 
             // FormSetting_TP585 texts.
 

@@ -55,6 +55,7 @@ namespace BRITETO.StandIn
         private const String CV_SaveParamZone = "save_param_zone";
         private const String CV_ResetPrinter = "reset_printer";
         private const String CV_UnlockPara = "unlock_para";
+        private const String CV_CodePage = "code_page";
 
         #region State
 
@@ -945,6 +946,11 @@ namespace BRITETO.StandIn
                 }
                 Log("DC2 ' w " + Hex(tmpNew) + " -> " + Hex(tmpAnswer));
                 Log("Dip = " + Hex(tmpAnswer) + " (was " + Hex(tmpOld) + ")");
+                if ((tmpNew[1] & 0x01) != 0)
+                {
+                    // Bit 0x01 of the second DIP byte is the code page mode (Form1's third choice).
+                    SetGds(CV_CodePage, CV_CodePage);
+                }
                 Answer(tmpAnswer);
             }
             else if ((tmpv1 == 0x28) && (tmpv2 == 0x53))
@@ -959,6 +965,11 @@ namespace BRITETO.StandIn
                 }
                 Log("DC2 ( S " + Hex(tmpArgs));
                 Log("Language = " + tmpArgs[1] + " (was " + tmpOld + ")");
+                if (tmpArgs[1] < 2)
+                {
+                    // Languages 0 and 1 are Form1's first two code page choices.
+                    SetGds(CV_CodePage, (tmpArgs[1] == 0) ? "936" : "950");
+                }
             }
             else
             {
