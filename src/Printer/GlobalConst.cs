@@ -73,10 +73,10 @@ namespace BRITETO.Printer
         public static String FactoryUnlock_N31BT = ",N31BT,";
         public static String NetMode_TP80NPS = ",TP80N-PS,";
         public static String NotNeedCutter_CoverIn = ",TP80B,";
-        public static String NotUSBSetting_TP80BE = ",TP80B,";
-        public static String PPLSetting = ",TL31,TP807,";
+        public static String NotUSBSetting_TP80BE = ",TP80BE,";
+        public static String PPLSetting = ",TL31,TP807,TP80R,";
         public static String PPL_TL31 = ",TL31,";
-        public static String PPL_TP807 = ",TP807,";
+        public static String PPL_TP807 = ",TP807,TP80R,";
         public static String Param_HaveSetEps = ",TP80BE,";
         public static String PaperWidth_72mm576dot = ",TP80A,";
         public static String PaperWidth_78mm640dot = ",TP80AB,";
@@ -88,7 +88,7 @@ namespace BRITETO.Printer
         public static String FTN_DevReadDoActiveRes = ",TP80BE,";
         public static String FTN_DevReadSetKeyRes = ",TP80BE,";
         public static String FTN_DoSaveParamZone = ",TP80BE,";
-        public static String FTN_N_IsSendRestartWhenSetPara = ",TP80BE,";
+        public static String FTN_N_IsSendRestartWhenSetPara = ",TP80V,";
         public static String FTN_SetOkTip_Type1 = ",TP80BE,";
         public static String FTN_SetOkTip_Type2 = ",TP80BL,";
         public static String FTN___BuzzerSoundVolume_CmdStyle__01_IKey_IsY = ",TP80BE,";
@@ -98,10 +98,10 @@ namespace BRITETO.Printer
         public static String FTN_BuzzerC_OutBuzzerAllPara_OfTemp1__SupportStyle__01_IsY = ",TP80NC-H,";
         public static String FTN_BuzzerC_Buzzer_CmdPARACutBuzzerEnable_OfTemp1__SupportStyle__01_IsY = ",TP80NC-H,";
         public static String FTN_BuzzerC_CmdPARABuzzerOutBuzzerState_OfTemp1__SupportStyle__01_IsY = ",TP80NC-H,";
-        public static String FTN_Buzzer_InBuzzerAllPara_OfTemp1__SupportStyle__02_IsN = ",TP80NB-L,";
+        public static String FTN_Buzzer_InBuzzerAllPara_OfTemp1__SupportStyle__02_IsN = ",TP80NB-L,TP80N-H,TP80NC-H,";
         public static String FTN_Buzzer_OutBuzzerAllPara_OfTemp1__SupportStyle__01_IsY = ",TP80N-L,";
         public static String FTN_Buzzer_CmdPARABuzzerOutBuzzerState_OfTemp1__SupportStyle__01_IsY = ",TP80N-L,";
-        public static String FTN_Buzzer_CmdPARACutBuzzerEnable_OfTemp1__SupportStyle__02_IsN = ",TP80NB-L,";
+        public static String FTN_Buzzer_CmdPARACutBuzzerEnable_OfTemp1__SupportStyle__02_IsN = ",TP80NB-L,TP80N-H,TP80NC-H,";
         #endregion
 
         #region uscDFUUpdata

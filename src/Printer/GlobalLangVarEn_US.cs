@@ -615,6 +615,12 @@ namespace BRITETO.Printer
             // FormSetting_TP585 texts.
 
             // FormSetting_TP80BE texts.
+            SLang_All_00010021_11 = "{0} must be a whole number from {1} to {2}.";
+            SLang_All_00210004_12 = "Protocol";
+            SLang_All_00210099_53 = "Parameters read.";
+            SLang_All_00210207_16 = "Reading [{0}]...";
+            SLang_All_00210361_11 = "Closing the port failed.";
+            SLang_All_00210362_11 = "The built-in and the external buzzer cannot both be on.";
 
             // uscDFUUpdata texts.
         }
@@ -878,6 +884,15 @@ namespace BRITETO.Printer
             // FormSetting_TP585 texts.
 
             // FormSetting_TP80BE texts.
+            SLang_All_00010021_11 = "{0} debe ser un número entero de {1} a {2}.";
+            SLang_All_00210004_12 = "Protocolo";
+            SLang_All_00210099_53 = "Parámetros leídos.";
+            SLang_All_00210207_16 = "Leyendo [{0}]...";
+            SLang_All_00210361_11 = "No se pudo cerrar el puerto.";
+            SLang_All_00210362_11 = "El zumbador interno y el externo no pueden estar activos a la vez.";
+            SLang_All_00230526_01 = "Seleccione el modo UTF-8";
+            SLang_All_00240513_01 = "Modo Ethernet";
+            UTF8_Pos_00010001_11 = "Modo de entrada UTF-8：";
 
             // uscDFUUpdata texts.
         }

@@ -95,6 +95,22 @@ namespace BRITETO.Printer
             SetDict(ref tmpfDict, new String[] { "Receipt paper", "Label paper", "Black mark paper" }, new String[] { "0", "1", "2" });
         }
 
+        /// <summary>
+        /// The beep types of the cut buzzer (buzzer style B); 0, a single beep, is the default.
+        /// </summary>
+        public void GetBuzzerTypeInfo(ref Dictionary<String, String> tmpfDict)
+        {
+            SetDict(ref tmpfDict, new String[] { "Single beep", "Continuous beep" }, new String[] { "0", "1" });
+        }
+
+        /// <summary>
+        /// The external buzzer of buzzer style C: the cash drawer port it is on.
+        /// </summary>
+        public void GetBuzzerC_BuzzerOutBuzzerTypeInfo(ref Dictionary<String, String> tmpfDict)
+        {
+            SetDict(ref tmpfDict, new String[] { GlobalLangVar.SLang_Pos_00010012_11, GlobalLangVar.SLang_Pos_00010013_11 }, new String[] { "2", "3" });
+        }
+
         #endregion
 
         #region Firmware update

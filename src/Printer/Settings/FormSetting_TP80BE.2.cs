@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BRITETO.Printer;
 using BRITETO.Printer.Settings;
-using BRITETO.Printer.UtilityTools;
 using BRITETO.Printer.PrinterConfigure;
 
 
@@ -116,6 +115,7 @@ namespace BRITETO.Printer.Settings
                         byte[] A = new byte[C.Length + B.Length];
                         C.CopyTo(A, 0);
                         B.CopyTo(A, C.Length);
+                        printer.WriteData(A, A.Length);
                     }
                     else
                     {
@@ -788,6 +788,467 @@ namespace BRITETO.Printer.Settings
 
             tmpvFlag = true;
             return tmpvFlag;
+        }
+
+        /// <summary>
+        /// 【信息】读取：reads every key that btnOK_Click writes, under the same conditions, into
+        /// the same controls through the inverse mappings. btnSet stays off until a read ends
+        /// without an error, so a form filled only partly from the printer cannot be written.
+        /// </summary>
+        private void btnGet_Click(object sender, EventArgs e)
+        {
+            byte tmpvByte = 0;
+            short tmpvShort = 0;
+            int tmpvInt = 0;
+            int tmpResult = 0;
+            String tmpStr = "";
+            byte[] tmpAryByte4 = new byte[4];
+            String tmpReading = GlobalLangVar.SLang_All_00210207_16;
+
+            Boolean isTempBolOpenFlag = printer.IsPortOpen;
+            try
+            {
+                GlobalCmnVar.SetCursorStart(this);
+                if (!isTempBolOpenFlag)
+                {
+                    printer.OpenPort();
+                }
+                SetTip1("");
+                this.btnSet.Enabled = false;
+
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label2.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_arabic_print_mode, ref tmpvByte);
+                this.comboBox2.SelectedIndex = tmpvByte;
+
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label18.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_vietnamese, ref tmpvByte);
+                this.comboBox11.SelectedIndex = tmpvByte;
+
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label1.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_print_density, ref tmpvByte);
+                GlobalCmnDalnerixVar.SetComboBoxItemByText(this.comboBox1, tmpvByte.ToString());
+
+                // Chinese mode 1 is index 0; the encoding shows at its value plus one, and index 0
+                // (not sent) when the mode is off.
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label3.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_chinese_mode, ref tmpvByte);
+                this.comboBox3.SelectedIndex = tmpvByte == 1 ? 0 : 1;
+                this.comboBox12.SelectedIndex = 0;
+                if (tmpvByte == 1)
+                {
+                    kicd.GetVal(kdw8l, Command_Key.PARA_select_encode, ref tmpvByte);
+                    this.comboBox12.SelectedIndex = tmpvByte + 1;
+                }
+
+                // The first width caption that contains the number read, as FormSetting_TP585's
+                // read does.
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label13.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_print_width, ref tmpvShort);
+                for (tmpResult = 0; tmpResult < this.cmbPaperWidth.Items.Count; tmpResult++)
+                {
+                    if (this.cmbPaperWidth.Items[tmpResult].ToString().Contains(tmpvShort.ToString()))
+                        break;
+                }
+                if (tmpResult != this.cmbPaperWidth.Items.Count)
+                    this.cmbPaperWidth.SelectedIndex = tmpResult;
+
+                if (M_ToGet_PaperMode)
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", lblPaperMode.Text));
+                    kicd.GetVal((byte)Action_GetArea(), Command_Key.PARA_paper_mode, ref tmpvByte);
+                    tmpStr = GlobalCmnDalnerixVar.DictValue2Caption(tmpvByte.ToString(), M_DictPaperMode, ref tmpResult);
+                    if (tmpResult == 1)
+                    {
+                        GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbPaperMode, tmpStr);
+                    }
+                }
+
+                if (M_ToGet_ComBaudRate)
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label8.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_uart_baudrate, ref tmpvInt);
+                    GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbBaudRate, tmpvInt.ToString());
+                }
+
+                if (!GlobalConst.FTN_USBSet_Type1.Contains("," + printer.ModelName + ","))
+                {
+                    if (M_ToGet_ComDataBit)
+                    {
+                        SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label9.Text));
+                        kicd.GetVal(kdw8l, Command_Key.PARA_uart_databits, ref tmpvByte);
+                        GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbDataLength, tmpvByte.ToString());
+                    }
+                    if (M_ToGet_ComStopBit)
+                    {
+                        SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label12.Text));
+                        kicd.GetVal(kdw8l, Command_Key.PARA_uart_stopbits, ref tmpvByte);
+                        this.comboBox6.SelectedIndex = tmpvByte;
+                    }
+                    if (M_ToGet_ComParityCheck)
+                    {
+                        SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label10.Text));
+                        kicd.GetVal(kdw8l, Command_Key.PARA_uart_parity, ref tmpvByte);
+                        this.cmbParitySelecttion.SelectedIndex = tmpvByte;
+                    }
+                }
+                if (M_ToGet_ComFlowControl)
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label11.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_uart_flow_mode, ref tmpvByte);
+                    tmpvInt = GlobalDalnerixVar.ItemValue2ItemIndex(tmpvByte.ToString(), GlobalDalnerixVar.Handshaking_Values, GlobalDalnerixVar.Handshaking_ItemIndexs, ref tmpResult);
+                    if (tmpResult == 1)
+                    {
+                        this.cmbHandshaking.SelectedIndex = tmpvInt;
+                    }
+                }
+
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", lblCodepage.Text));
+                kicd.GetVal(kdw8l, GlobalConst.CodePageKey_322.Contains("," + printer.ModelName + ",") ? Command_Key.PARA_character_code_page_2 : Command_Key.PARA_character_code_page, ref tmpvByte);
+                GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbCodepage, printer.GetCodeTableIndex("", tmpvByte.ToString()));
+
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", lblInternatCharSet.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_international_character, ref tmpvByte);
+                this.cmbInternatCharSet.SelectedIndex = tmpvByte;
+
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", checkBox1.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_cut_enable, ref tmpvByte);
+                this.checkBox1.Checked = tmpvByte == 1;
+
+                if (GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.CutterButtonSetting))
+                {
+                    kicd.GetVal(kdw8l, Command_Key.PARA_cut_mode, ref tmpvByte);
+                    this.radioButton18.Checked = tmpvByte == 1;
+                    this.radioButton17.Checked = tmpvByte != 1;
+                }
+
+                // The cutter actions are read only when cutting is on, as they are written. In
+                // the new mode a value outside 0, 4 to 7 leaves the radio buttons as they were.
+                if (this.checkBox1.Checked)
+                {
+                    byte[] tmpActions = new byte[] { 0x00, 0x04, 0x05, 0x06, 0x07 };
+                    if (this.isNewCutterMode)
+                    {
+                        kicd.GetVal(kdw8l, Command_Key.PARA_power_on_action, ref tmpvByte);
+                        tmpResult = Array.IndexOf(tmpActions, tmpvByte);
+                        if (tmpResult >= 0)
+                            new RadioButton[] { radioButton3, radioButton11, radioButton12, radioButton13, radioButton14 }[tmpResult].Checked = true;
+                        if (!GlobalConst.NotNeedCutter_CoverIn.Contains("," + printer.ModelName + ","))
+                        {
+                            kicd.GetVal(kdw8l, Command_Key.PARA_act_after_cover_in, ref tmpvByte);
+                            tmpResult = Array.IndexOf(tmpActions, tmpvByte);
+                            if (tmpResult >= 0)
+                                new RadioButton[] { radioButton2, radioButton7, radioButton8, radioButton9, radioButton10 }[tmpResult].Checked = true;
+                        }
+                    }
+                    else
+                    {
+                        kicd.GetVal(kdw8l, Command_Key.PARA_cover_cut, ref tmpvByte);
+                        this.radioButton1.Checked = tmpvByte == 1;
+                        this.radioButton2.Checked = tmpvByte != 1;
+                        kicd.GetVal(kdw8l, Command_Key.PARA_poweron_cut, ref tmpvByte);
+                        this.radioButton4.Checked = tmpvByte == 1;
+                        this.radioButton3.Checked = tmpvByte != 1;
+                    }
+                    isInitCutter = true;
+                }
+
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label14.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_auto_line_feed, ref tmpvByte);
+                this.comboBox7.SelectedIndex = tmpvByte;
+
+                // The cut buzzer key in the layout of each buzzer style that writes it.
+                if (!GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.FTN_Buzzer_CmdPARACutBuzzerEnable_OfTemp1__SupportStyle__02_IsN))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", grpBuzzerInBuzzerState.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_cut_buzzer_enable, ref tmpAryByte4, 4);
+                    this.chkBuzzerInBuzzerState.Checked = tmpAryByte4[0] == 1;
+                    this.txtBuzzerInBuzzerBeepTimes.Text = tmpAryByte4[1].ToString();
+                    this.txtBuzzerInBuzzerBeepingTime.Text = tmpAryByte4[2].ToString();
+                    this.txtBuzzerInBuzzerTimeForStopBeeping.Text = tmpAryByte4[3].ToString();
+                }
+                if (GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.FTN_BuzzerB_CmdPARACutBuzzerEnable_OfTemp1__SupportStyle__01_IsY))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", BuzzerB_groupBox9.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_cut_buzzer_enable, ref tmpAryByte4, 4);
+                    this.BuzzerB_chkBuzzerBuzzerState_checkBox2.Checked = tmpAryByte4[0] == 1;
+                    tmpStr = GlobalCmnDalnerixVar.DictValue2Caption(tmpAryByte4[1].ToString(), M_DictBuzzerType, ref tmpResult);
+                    if (tmpResult == 1)
+                    {
+                        GlobalCmnDalnerixVar.SetComboBoxItemByText(this.BuzzerB_cmbBuzzerType, tmpStr);
+                    }
+                    this.BuzzerB_txtBeepingTime.Text = BitConverter.ToInt16(tmpAryByte4, 2).ToString();
+                }
+                if (GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.FTN_BuzzerC_Buzzer_CmdPARACutBuzzerEnable_OfTemp1__SupportStyle__01_IsY))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", BuzzerC_grpBuzzerInBuzzerState.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_cut_buzzer_enable, ref tmpAryByte4, 4);
+                    Act_DevDataToShow_01(tmpAryByte4);
+                    this.BuzzerC_txtBuzzerInBuzzerBeepTimes.Text = tmpAryByte4[1].ToString();
+                    this.BuzzerC_txtBuzzerInBuzzerBeepingTime.Text = tmpAryByte4[2].ToString();
+                    this.BuzzerC_txtBuzzerInBuzzerTimeForStopBeeping.Text = tmpAryByte4[3].ToString();
+                }
+
+                if (GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.FTN_Buzzer_CmdPARABuzzerOutBuzzerState_OfTemp1__SupportStyle__01_IsY))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", grpBuzzerOutBuzzer.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_BuzzerOutBuzzerState, ref tmpAryByte4, 4);
+                    this.chkBuzzerOutBuzzerState.Checked = tmpAryByte4[0] == 1;
+                    this.txtBuzzerOutBuzzerBeepTimes.Text = tmpAryByte4[1].ToString();
+                }
+                if (GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.FTN_BuzzerC_CmdPARABuzzerOutBuzzerState_OfTemp1__SupportStyle__01_IsY))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", BuzzerC_grpBuzzerOutBuzzer.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_BuzzerOutBuzzerState, ref tmpAryByte4, 4);
+                    this.BuzzerC_txtBuzzerOutBuzzerBeepingTime.Text = BitConverter.ToInt16(tmpAryByte4, 2).ToString();
+                }
+
+                SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label16.Text));
+                kicd.GetVal(kdw8l, Command_Key.PARA_dpi, ref tmpvByte);
+                this.comboBox9.SelectedIndex = tmpvByte;
+
+                if (!GlobalConst.FTN_USBSet_Type1.Contains("," + printer.ModelName + ","))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label17.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_usb_interface_select, ref tmpvByte);
+                    this.comboBox10.SelectedIndex = tmpvByte;
+                }
+
+                if (!GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.FTN_BuzzerSwitch_OfTemp1__SupportStyle__02_IsN))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", lblBuzzerState.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_buzzer_enable, ref tmpvByte);
+                    this.chkBuzzerState.Checked = tmpvByte == 1;
+                }
+
+                if (!GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.FTN_BuzzerSoundVolume_OfTemp1__SupportStyle__02_IsN))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", lblBuzzerSoundVolume.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_buzzer_volum, ref tmpvByte);
+                    this.cmbBuzzerSoundVolume.SelectedIndex = tmpvByte - 1;
+                }
+
+                Action_GetAdThreshold();
+
+                if (GlobalCmnVar.ContainsBritetoName(printer.ModelName, GlobalConst.Param_HaveSetEps))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", lblSetEps.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_epson_opos_flag, ref tmpvByte);
+                    this.cbxSetEps.SelectedIndex = tmpvByte;
+                }
+
+                // The printer answers "1" while decoding is enabled (index 0).
+                if (GlobalConst.FormConfigurationPrinting_TP80BE.Contains("," + printer.ModelName + ","))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label4.Text));
+                    this.comboBox4.SelectedIndex = P_GDS.GetVal("decode") == "1" ? 0 : 1;
+                }
+
+                if (GlobalConst.NetMode_TP80NPS.Contains("," + printer.ModelName + ","))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label5.Text));
+                    kicd.GetVal(kdw8l, Command_Key.PARA_NetSwitch, ref tmpvByte);
+                    this.comboBox5.SelectedIndex = tmpvByte;
+                }
+
+                if (GlobalConst.PPL_TL31.Contains("," + printer.ModelName + ",") || GlobalConst.PPL_TP807.Contains("," + printer.ModelName + ","))
+                {
+                    SetTip1(GlobalCmnVar.StringFullReplace(tmpReading, "{0}", label6.Text));
+                    kicd.GetVal(0, Command_Key.PARA_protocol, ref tmpvByte);
+                    tmpStr = tmpvByte == 0x07 ? "ESC" : "";
+                    if (GlobalConst.PPL_TL31.Contains("," + printer.ModelName + ",") && tmpvByte == 0x04)
+                        tmpStr = "TSPL";
+                    if (GlobalConst.PPL_TP807.Contains("," + printer.ModelName + ",") && tmpvByte == 0x08)
+                        tmpStr = "XML";
+                    GlobalCmnDalnerixVar.SetComboBoxItemByText(this.comboBox8, tmpStr);
+                }
+
+                SetTip1(GlobalLangVar.SLang_All_00210099_53);
+                this.btnSet.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                this.btnSet.Enabled = false;
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (!isTempBolOpenFlag && printer.IsPortOpen)
+                {
+                    printer.ClosePort();
+                }
+                GlobalCmnVar.SetCursorStop(this);
+            }
+        }
+
+        /// <summary>
+        /// 【信息】响应“读取AD阈值”按钮单击事件。
+        /// </summary>
+        private void btnGetAdA_Click(object sender, EventArgs e)
+        {
+            Boolean isTempBolOpenFlag = printer.IsPortOpen;
+            try
+            {
+                if (!isTempBolOpenFlag)
+                {
+                    printer.OpenPort();
+                }
+                Action_GetAdThreshold();
+                SetTip1(GlobalLangVar.SLang_All_00210099_53);
+            }
+            catch (Exception ex)
+            {
+                SetTip1(ex.Message);
+            }
+            finally
+            {
+                if (!isTempBolOpenFlag && printer.IsPortOpen)
+                {
+                    printer.ClosePort();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 【信息】响应“设置AD阈值”按钮单击事件：checks the threshold, writes it and saves the
+        /// parameter zone.
+        /// </summary>
+        private void btnSetAdA_Click(object sender, EventArgs e)
+        {
+            String tmpTip = "";
+            String tmpAdT = "";
+            Boolean tmpbool_DevReadSetKeyRes = false;
+            int tmpResState = GlobalConstVar.CSKRState_Fail;
+
+            if (!CheckTheData_WhenClickBtnSetAdA(ref tmpTip))
+            {
+                if (!string.IsNullOrEmpty(tmpTip))
+                {
+                    GlobalCmnVar.ShowDefMsg(tmpTip);
+                }
+                return;
+            }
+
+            Boolean isTempBolOpenFlag = printer.IsPortOpen;
+            try
+            {
+                if (!isTempBolOpenFlag)
+                {
+                    printer.OpenPort();
+                }
+                Action_SetAdThreshold(ref tmpAdT, false, ref tmpbool_DevReadSetKeyRes, true, ref tmpResState);
+                P_GDS.DoActive(PrinterGDS.DO_save_param_zone);
+                SetTip1(ResourceMine.SettingsSuccess);
+            }
+            catch (Exception ex)
+            {
+                SetTip1(ex.Message);
+            }
+            finally
+            {
+                if (!isTempBolOpenFlag && printer.IsPortOpen)
+                {
+                    printer.ClosePort();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The area of the keys that the printer keeps in the user area whatever the mode: the
+        /// paper mode and the AD threshold.
+        /// </summary>
+        private int Action_GetArea()
+        {
+            return 1;
+        }
+
+        /// <summary>
+        /// The AD threshold key of the model: 0x00E2 for the TP80BL list, else 0x00E5 (POS80K).
+        /// </summary>
+        private ushort Action_GetAdKey()
+        {
+            return GlobalConst.FormConfigurationPrinting_AD_TP80BL.Contains("," + printer.ModelName + ",") ? (ushort)0x00E2 : (ushort)0x00E5;
+        }
+
+        /// <summary>
+        /// Writes the AD threshold of txtAdThreshold when the printer has one: GS I L nL nH for the
+        /// TP806L list, else its key (4 bytes, low first), whose result is read when asked.
+        /// tmpfAdT gets the threshold written.
+        /// </summary>
+        private void Action_SetAdThreshold(ref String tmpfAdT, Boolean tmpfIsDevReadSetKeyRes, ref Boolean tmpfDevReadSetKeyRes, Boolean tmpfSend00010000, ref int tmpfResState)
+        {
+            if (GlobalCmnDalnerixVar.CurrBriteto.Permission_0139000001__AdThreshold_SupportStyle__Type != GlobalConstVar.CV_PmsRes_0139000001__AdThreshold_SupportStyle__01_IsY)
+            {
+                return;
+            }
+            tmpfAdT = this.txtAdThreshold.Text.Trim();
+            if (GlobalConst.FormConfigurationPrinting_AD_TP806L.Contains("," + printer.ModelName + ","))
+            {
+                byte[] tmpCmd = new byte[] { 0x1D, 0x49, 0x4C, 0, 0 };
+                Int2Byte(int.Parse(tmpfAdT)).CopyTo(tmpCmd, 3);
+                printer.WriteData(tmpCmd, tmpCmd.Length);
+                return;
+            }
+            kicd.SetVal((byte)Action_GetArea(), Action_GetAdKey(), intToByte(int.Parse(tmpfAdT)));
+            if (tmpfIsDevReadSetKeyRes == true) tmpfDevReadSetKeyRes = kicd.DevReadSetKeyRes(Action_GetAdKey(), tmpfSend00010000, ref tmpfResState);
+        }
+
+        /// <summary>
+        /// Reads the AD threshold into txtAdThreshold when the printer has one: GS I l (answer
+        /// nL nH) for the TP806L list, else its key.
+        /// </summary>
+        private void Action_GetAdThreshold()
+        {
+            byte[] tmpAryByte4 = new byte[4];
+
+            if (GlobalCmnDalnerixVar.CurrBriteto.Permission_0139000001__AdThreshold_SupportStyle__Type != GlobalConstVar.CV_PmsRes_0139000001__AdThreshold_SupportStyle__01_IsY)
+            {
+                return;
+            }
+            SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}", txtlbl_AdThreshold.Text));
+            if (GlobalConst.FormConfigurationPrinting_AD_TP806L.Contains("," + printer.ModelName + ","))
+            {
+                byte[] tmpCmd = new byte[] { 0x1D, 0x49, 0x6C };
+                printer.WriteData(tmpCmd, tmpCmd.Length);
+                printer.ReadData(ref tmpAryByte4, 0, 2, 0, true);
+            }
+            else
+            {
+                kicd.GetVal((byte)Action_GetArea(), Action_GetAdKey(), ref tmpAryByte4, 4);
+            }
+            this.txtAdThreshold.Text = BitConverter.ToInt32(tmpAryByte4, 0).ToString();
+        }
+
+        /// <summary>
+        /// 【信息】AD阈值的数据检查：a whole number from 0 to 65535 (the two bytes of GS I L).
+        /// </summary>
+        private Boolean CheckTheData_AdThreshold(ref String tmpfTipStr)
+        {
+            int tmpv;
+
+            if (int.TryParse(this.txtAdThreshold.Text.Trim(), out tmpv) && tmpv >= 0 && tmpv <= 65535)
+            {
+                return true;
+            }
+            tmpfTipStr = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00010021_11, "{0}", txtlbl_AdThreshold.Text);
+            tmpfTipStr = GlobalCmnVar.StringFullReplace(tmpfTipStr, "{1}", "0");
+            tmpfTipStr = GlobalCmnVar.StringFullReplace(tmpfTipStr, "{2}", "65535");
+            return false;
+        }
+
+        /// <summary>
+        /// The four bytes of the value, low byte first.
+        /// </summary>
+        private byte[] intToByte(int tmpfValue)
+        {
+            return BitConverter.GetBytes(tmpfValue);
+        }
+
+        /// <summary>
+        /// The two bytes nL nH of the value.
+        /// </summary>
+        private byte[] Int2Byte(int tmpfValue)
+        {
+            return new byte[] { (byte)(tmpfValue & 0xFF), (byte)((tmpfValue >> 8) & 0xFF) };
         }
     }
 }

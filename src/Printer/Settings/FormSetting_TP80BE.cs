@@ -26,6 +26,39 @@ namespace BRITETO.Printer.Settings
         private bool isInitCutter;
         private bool isNewCutterMode;
 
+        /// <summary>
+        /// The parameter area of the keys: 0 (factory) in factory mode, else 1 (user).
+        /// </summary>
+        byte kdw8l = 1;
+
+        /// <summary>
+        /// Whether each serial setting is read and written; InitLanguage_SetShow_Com sets them.
+        /// </summary>
+        private bool M_ToGet_ComBaudRate;
+        private bool M_ToSet_ComBaudRate;
+        private bool M_ToGet_ComDataBit;
+        private bool M_ToSet_ComDataBit;
+        private bool M_ToGet_ComStopBit;
+        private bool M_ToSet_ComStopBit;
+        private bool M_ToGet_ComParityCheck;
+        private bool M_ToSet_ComParityCheck;
+        private bool M_ToGet_ComFlowControl;
+        private bool M_ToSet_ComFlowControl;
+
+        /// <summary>
+        /// The caption tables (caption shown -> printer value) of the printer description.
+        /// </summary>
+        Dictionary<String, String> M_DictPaperMode = new Dictionary<String, String>();
+        Dictionary<String, String> M_DictBuzzerType = new Dictionary<String, String>();
+        Dictionary<String, String> M_Dict_BuzzerC_BuzzerOutBuzzerType = new Dictionary<String, String>();
+
+        /// <summary>
+        /// The rows of the buzzer page and of the "Other" page, laid out by
+        /// SetShow_FormWidthOrOther_ParaSetDynamicA.
+        /// </summary>
+        Obj_Ult_BritetoParaManage M_ObjUltBritetoParaManage_pnlUserParaBuzzer = new Obj_Ult_BritetoParaManage();
+        Obj_Ult_BritetoParaManage M_ObjUltBritetoParaManage_pnlUserParaOther = new Obj_Ult_BritetoParaManage();
+
         private IContainer components;
         private Button btnSet;
         private GroupBox groupBox5;
@@ -189,6 +222,115 @@ namespace BRITETO.Printer.Settings
 
 
 
+
+        /// <summary>
+        /// In the order of FormSetting_TP585's: the firmware version decides the cutter mode
+        /// before Init1 and InitLanguage_SetShow build the pages.
+        /// </summary>
+        public FormSetting_TP80BE(BasePrinter tmpfPrinter)
+        {
+            InitializeComponent();
+            this.printer = tmpfPrinter;
+            this.kicd = new Command_Key(tmpfPrinter);
+            this.P_GDS = new PrinterGDS(tmpfPrinter);
+
+            kdw8l = GlobalConst.IsFactory == true ? (byte)0 : (byte)1;
+
+            isNewCutterMode = printer.CheckVersionESC("2.0.28");
+
+            this.Init1(tmpfPrinter.ModelName);
+            this.InitLanguage_SetShow(tmpfPrinter.ModelName);
+
+            GlobalCmnDalnerixVar.CurrBriteto.GetBuzzerTypeInfo(ref M_DictBuzzerType);
+            GlobalCmnDalnerixVar.SetComboBoxItemsByDict(M_DictBuzzerType, BuzzerB_cmbBuzzerType);
+            GlobalCmnDalnerixVar.CurrBriteto.GetBuzzerC_BuzzerOutBuzzerTypeInfo(ref M_Dict_BuzzerC_BuzzerOutBuzzerType);
+            GlobalCmnDalnerixVar.SetComboBoxItemsByDict(M_Dict_BuzzerC_BuzzerOutBuzzerType, BuzzerC_cmbBuzzerOutBuzzerType);
+        }
+
+        /// <summary>
+        /// 串口参数页是否显示
+        /// </summary>
+        public bool Get_tabpUserParaComm_Visible()
+        {
+            bool bTheResult = true;
+            if (GlobalCmnVar.ContainsBritetoName(
+                    GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","),
+                    GlobalConst.FTN_Com_AllPara_OfTemp1__SupportStyle__02_IsN) == true)
+            {
+                bTheResult = false;
+            }
+
+            return bTheResult;
+        }
+
+        /// <summary>
+        /// Lays out the rows of the "Other" and buzzer pages, then sizes tabcA and the form to the
+        /// tallest shown page, as FormSetting_TP585's does.
+        /// </summary>
+        void SetShow_FormWidthOrOther_ParaSetDynamicA()
+        {
+            int iBodyHeight = 0;//内部 高度
+            int iFormWidth = 0;//外部 宽度
+            int iPitchForInterval = 6;
+
+            int temp_thisFormHeight = 0;//临时this高度
+
+            int y_UserParaOther = 0;
+            int y_UserParaBuzzer = 0;
+
+            if (GlobalUtilityVar.GIsDebug == false)
+            {
+                M_ObjUltBritetoParaManage_pnlUserParaOther.LtBritetoPara_DoCtlVisible(this.comboBox1.Top, ref y_UserParaOther);
+                M_ObjUltBritetoParaManage_pnlUserParaBuzzer.LtBritetoPara_DoCtlVisible(this.grpBuzzer.Top, ref y_UserParaBuzzer);
+
+                this.groupBox6.Height = y_UserParaOther + iPitchForInterval;
+
+                // Each page counts the bottom of its content plus the margin, when it is shown.
+                int[] tmpBottoms = new int[] { this.groupBox5.Bottom, this.btnSetAdA.Bottom, this.groupBox6.Bottom,
+                    this.grpLangAndCharConfig.Bottom, this.groupBox1.Bottom, y_UserParaBuzzer };
+                TabPage[] tmpPages = new TabPage[] { tabpUserParaA, tabpUserParaB, tabpUserParaOther,
+                    tabpUserParaLangAndCharConfig, tabpUserParaCutter, tabpUserParaBuzzer };
+                for (int i = 0; i < tmpPages.Length; i++)
+                {
+                    if (this.tabcA.TabPages.Contains(tmpPages[i]) && tmpBottoms[i] + iPitchForInterval > iBodyHeight)
+                        iBodyHeight = tmpBottoms[i] + iPitchForInterval;
+                }
+
+                iBodyHeight += GlobalConstVar.C_Pagec_TabTitleHeight;
+
+                this.tabcA.Height = iBodyHeight;
+
+                this.btnSet.Top = this.tabcA.Top + this.tabcA.Height + iPitchForInterval;
+                this.btnGet.Top = this.btnSet.Top;
+                this.button2.Top = this.btnSet.Top;
+                this.btnRemark.Top = this.btnSet.Top;
+
+                iFormWidth = this.tabcA.Left * 2 + this.tabcA.Width;
+                temp_thisFormHeight = this.btnSet.Top + this.btnSet.Height + iPitchForInterval + this.statusStripA.Height;
+
+                this.ClientSize = new System.Drawing.Size(iFormWidth, temp_thisFormHeight);
+                this.StartPosition = FormStartPosition.CenterParent;
+            }
+        }
+
+        /// <summary>
+        /// 设置提示内容
+        /// </summary>
+        private void SetTip1(string tmpfTssTip)
+        {
+            this.toolStripStatusLabelA.Text = tmpfTssTip;
+            // Refresh repaints right away, because the device calls that follow hold the UI
+            // thread.
+            this.statusStripA.Refresh();
+        }
+
+        /// <summary>
+        /// Closes the dialog.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
 
         /// <summary>
         /// Runs the same model-list lookups that Init1 and InitLanguage_SetShow_Buzzer use to
