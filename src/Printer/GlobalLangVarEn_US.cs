@@ -917,7 +917,6 @@ namespace BRITETO.Printer
             SLang_All_00210362_11 = "El zumbador interno y el externo no pueden estar activos a la vez.";
             SLang_All_00230526_01 = "Seleccione el modo UTF-8";
             SLang_All_00240513_01 = "Modo Ethernet";
-            UTF8_Pos_00010001_11 = "Modo de entrada UTF-8：";
 
             // uscDFUUpdata texts.
         }
