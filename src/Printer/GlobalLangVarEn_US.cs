@@ -617,6 +617,12 @@ namespace BRITETO.Printer
             // FormSetting_TP80BE texts.
 
             // uscDFUUpdata texts.
+            SLang_All_00010002_11 = ":";
+            SLang_All_00210120_11 = "ms";
+            SLang_All_00210342_11 = "Printer command response delay";
+            SLang_All_00210343_11 = "Range: {0}~{1}";
+            SLang_All_00210345_11 = "Default";
+            SLang_All_00210253_14 = "The machine code in the file differs from the printer's. Download it anyway?";
         }
 
         /// <summary>
@@ -880,6 +886,14 @@ namespace BRITETO.Printer
             // FormSetting_TP80BE texts.
 
             // uscDFUUpdata texts.
+            SLang_All_00010002_11 = ":";
+            SLang_All_00210120_11 = "ms";
+            SLang_All_00210342_11 = "Retardo de respuesta de la impresora";
+            SLang_All_00210343_11 = "Rango: {0}~{1}";
+            SLang_All_00210345_11 = "Predeterminado";
+            SLang_All_00210253_14 = "El código de máquina del archivo no coincide con el de la impresora. ¿Descargarlo de todos modos?";
+            SLang_All_00240305_05 = "El archivo de firmware de esta impresora no es correcto; el firmware debe empezar por {0}";
+            SLang_All_00230109_01 = "Progreso:";
         }
     }
 }

@@ -122,7 +122,7 @@ namespace BRITETO.Printer
 
         public int GetBritetoFirmwareUpt_File_BritetoMachineCode_Len()
         {
-            return 16;
+            return 8;
         }
 
         #endregion

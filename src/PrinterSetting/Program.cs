@@ -100,6 +100,8 @@ namespace BRITETO.PrinterSetting
             {
                 case "Form1":
                     return new Form1(tmpPrinter);
+                case "uscDFUUpdata":
+                    return DFUUpdataHost.Create(tmpPrinter, GetOption(tmpfArgs, "--download-type", "DFU"));
                 default:
                     throw new ArgumentException("The window " + tmpWindow + " is not known.");
             }
