@@ -101,7 +101,10 @@ namespace BRITETO.PrinterSetting
             {
                 case "Form1":
                     return new Form1(tmpPrinter);
-                case "FormSetting_TP80BE": return new FormSetting_TP80BE(tmpPrinter);
+                case "FormSetting_TP80BE":
+                    return new FormSetting_TP80BE(tmpPrinter);
+                case "uscDFUUpdata":
+                    return DFUUpdataHost.Create(tmpPrinter, GetOption(tmpfArgs, "--download-type", "DFU"));
                 default:
                     throw new ArgumentException("The window " + tmpWindow + " is not known.");
             }
