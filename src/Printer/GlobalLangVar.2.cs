@@ -36,6 +36,16 @@ namespace BRITETO.Printer
 
         #endregion
 
+        #region USB 接口
+
+        /// <summary>
+        /// The USB interface captions of FormSetting_TP585, read by GlobalCmnVar.GetLangStr.
+        /// </summary>
+        public static string SLang_USBSet_USB = "";
+        public static string SLang_USBSet_VirtualCom = "";
+
+        #endregion
+
         #region 检查参数,日志记录等
 
         /// <summary>

@@ -613,6 +613,49 @@ namespace BRITETO.Printer
             // Form1 texts.
 
             // FormSetting_TP585 texts.
+            SLang_All_00010002_11 = ": ";
+            SLang_All_00010021_11 = "{0} must be a number from {1} to {2}.";
+            SLang_All_00010023_11 = "Not available";
+            SLang_All_00010024_11 = "Available";
+            SLang_All_00010026_23 = "Can be set";
+            SLang_All_00010026_24 = "Cannot be set";
+            SLang_All_00210091_11 = "Parameter Settings";
+            SLang_All_00210095_11 = "Print Density";
+            SLang_All_00210099_53 = "All parameters read.";
+            SLang_All_00210102_11 = "Get";
+            SLang_All_00210102_16 = "Set";
+            SLang_All_00210105_11 = "mm";
+            SLang_All_00210110_11 = "Cutter";
+            SLang_All_00210111_11 = "no auto cutter";
+            SLang_All_00210114_11 = "Save Paper Back";
+            SLang_All_00210117_11 = "Arabic Shaping";
+            SLang_All_00210118_11 = "Vietnamese";
+            SLang_All_00210122_11 = "Feed After Print";
+            SLang_All_00210123_11 = "{0}: no feed";
+            SLang_All_00210124_11 = "Start Print Position";
+            SLang_All_00210130_11 = "Communication Port";
+            SLang_All_00210133_11 = "Buzzer";
+            SLang_All_00210165_11 = "Cut After Closing the Cover";
+            SLang_All_00210166_11 = "Paper Width";
+            SLang_All_00210190_12 = "Baud Rate";
+            SLang_All_00210190_13 = "Data Bits";
+            SLang_All_00210190_14 = "Stop Bits";
+            SLang_All_00210190_15 = "Parity";
+            SLang_All_00210190_16 = "Flow Control";
+            SLang_All_00210191_14 = "COM";
+            SLang_All_00210207_16 = "Reading {0}...";
+            SLang_All_00210220_11 = "USB Interface";
+            SLang_All_00210262_13 = "Resolution";
+            SLang_All_00210270_11 = "Language Mode";
+            SLang_All_00210294_11 = "International Character Set";
+            SLang_All_00210298_11 = "Encoding";
+            SLang_All_00210306_11 = "Cut Buzzer";
+            SLang_All_00210310_11 = "Buzzer Volume";
+            SLang_All_00210333_11 = "Auto Cutter";
+            SLang_All_00210334_11 = "Cut at Power-On";
+            SLang_All_00210335_11 = "Auto Line Feed";
+            SLang_USBSet_USB = "USB";
+            SLang_USBSet_VirtualCom = "Virtual COM port";
 
             // FormSetting_TP80BE texts.
 
@@ -876,6 +919,55 @@ namespace BRITETO.Printer
             // Form1 texts.
 
             // FormSetting_TP585 texts.
+            SLang_All_00010002_11 = ": ";
+            SLang_All_00010021_11 = "{0} debe ser un número de {1} a {2}.";
+            SLang_All_00010023_11 = "No disponible";
+            SLang_All_00010024_11 = "Disponible";
+            SLang_All_00010026_23 = "Se puede configurar";
+            SLang_All_00010026_24 = "No se puede configurar";
+            SLang_All_00210091_11 = "Configuración de parámetros";
+            SLang_All_00210095_11 = "Densidad de impresión";
+            SLang_All_00210099_53 = "Todos los parámetros leídos.";
+            SLang_All_00210102_11 = "Obtener";
+            SLang_All_00210102_16 = "Configurar";
+            SLang_All_00210105_11 = "mm";
+            SLang_All_00210110_11 = "Cortador";
+            SLang_All_00210111_11 = "sin cortador automático";
+            SLang_All_00210114_11 = "Retroceso de ahorro de papel";
+            SLang_All_00210117_11 = "Conformación árabe";
+            SLang_All_00210118_11 = "Vietnamita";
+            SLang_All_00210122_11 = "Avance después de imprimir";
+            SLang_All_00210123_11 = "{0}: sin avance";
+            SLang_All_00210124_11 = "Posición inicial de impresión";
+            SLang_All_00210130_11 = "Puerto de comunicación";
+            SLang_All_00210133_11 = "Zumbador";
+            SLang_All_00210165_11 = "Cortar al cerrar la tapa";
+            SLang_All_00210166_11 = "Ancho del papel";
+            SLang_All_00210190_12 = "Velocidad en baudios";
+            SLang_All_00210190_13 = "Bits de datos";
+            SLang_All_00210190_14 = "Bits de parada";
+            SLang_All_00210190_15 = "Paridad";
+            SLang_All_00210190_16 = "Control de flujo";
+            SLang_All_00210191_14 = "COM";
+            SLang_All_00210191_54 = "[{0}] Configuración del puerto serie";
+            SLang_All_00210207_16 = "Leyendo {0}...";
+            SLang_All_00210218_11 = "Página de códigos";
+            SLang_All_00210220_11 = "Interfaz USB";
+            SLang_All_00210262_13 = "Resolución";
+            SLang_All_00210270_11 = "Modo de idioma";
+            SLang_All_00210294_11 = "Juego de caracteres internacional";
+            SLang_All_00210298_11 = "Codificación";
+            SLang_All_00210304_11 = "Configuración del zumbador";
+            SLang_All_00210305_11 = "Configuración del cortador";
+            SLang_All_00210306_11 = "Zumbador de corte";
+            SLang_All_00210310_11 = "Volumen del zumbador";
+            SLang_All_00210333_11 = "Cortador automático";
+            SLang_All_00210334_11 = "Cortar al encender";
+            SLang_All_00210335_11 = "Salto de línea automático";
+            SLang_All_00240513_05 = "USB único";
+            SLang_All_00240513_06 = "USB no único";
+            SLang_USBSet_USB = "USB";
+            SLang_USBSet_VirtualCom = "Puerto COM virtual";
 
             // FormSetting_TP80BE texts.
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BRITETO.Printer;
+using BRITETO.Printer.Settings;
 
 namespace BRITETO.PrinterSetting
 {
@@ -100,6 +101,8 @@ namespace BRITETO.PrinterSetting
             {
                 case "Form1":
                     return new Form1(tmpPrinter);
+                case "FormSetting_TP585":
+                    return new FormSetting_TP585(tmpPrinter);
                 default:
                     throw new ArgumentException("The window " + tmpWindow + " is not known.");
             }

@@ -732,7 +732,7 @@ namespace BRITETO.Printer.Settings
                 this.cmbHandshaking.Enabled = true;
             }
 
-            if (M_ToGet_Resolution || M_ToSet_Resolution)
+            if ((M_ToGet_Resolution || M_ToSet_Resolution) == false)
             {
                 this.comboBox9.Enabled = false;
                 this.comboBox9.SelectedIndex = -1;
