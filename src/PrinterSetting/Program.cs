@@ -25,7 +25,7 @@ namespace BRITETO.PrinterSetting
             catch (ArgumentException gE)
             {
                 Console.Error.WriteLine(gE.Message);
-                Console.Error.WriteLine("Options: --model M [--address host:port] [--window Form1] [--company BRITETO] [--language en-US|es-VE] [--factory] [--programmer] [--debug]");
+                Console.Error.WriteLine("Options: --model M [--address host:port] [--window Form1|FormSetting_TP585|FormSetting_TP80BE|uscDFUUpdata] [--download-type DFU] [--company BRITETO] [--language en-US|es-VE] [--factory] [--programmer] [--debug]");
                 return 2;
             }
             if (tmpForm == null)
@@ -101,6 +101,8 @@ namespace BRITETO.PrinterSetting
             {
                 case "Form1":
                     return new Form1(tmpPrinter);
+                case "FormSetting_TP585":
+                    return new FormSetting_TP585(tmpPrinter);
                 case "FormSetting_TP80BE":
                     return new FormSetting_TP80BE(tmpPrinter);
                 case "uscDFUUpdata":
