@@ -611,12 +611,9 @@ namespace BRITETO.Printer
             SCmn_ResourceMine_errorCause = "Cause: ";
 
             // Form1 texts.
-            SLang_All_00210091_11 = "Parameters";
             SLang_All_00210186_11 = "Character font";
             SLang_All_00210258_15 = "Flash after cut";
             SLang_All_00010002_11 = ": ";
-            SLang_All_00010023_11 = "not supported";
-            SLang_All_00010024_11 = "read and write";
             SLang_All_00010026_13 = "write only";
             SLang_Pos_00010005_11 = "Support: ";
             SLang_Pos_00010004_11 = "can be set (0 to 60)";
@@ -668,15 +665,11 @@ namespace BRITETO.Printer
             SLang_USBSet_VirtualCom = "Virtual COM port";
 
             // FormSetting_TP80BE texts.
-            SLang_All_00010021_11 = "{0} must be a whole number from {1} to {2}.";
             SLang_All_00210004_12 = "Protocol";
-            SLang_All_00210099_53 = "Parameters read.";
-            SLang_All_00210207_16 = "Reading [{0}]...";
             SLang_All_00210361_11 = "Closing the port failed.";
             SLang_All_00210362_11 = "The built-in and the external buzzer cannot both be on.";
 
             // uscDFUUpdata texts.
-            SLang_All_00010002_11 = ":";
             SLang_All_00210120_11 = "ms";
             SLang_All_00210342_11 = "Printer command response delay";
             SLang_All_00210343_11 = "Range: {0}~{1}";
@@ -939,12 +932,9 @@ namespace BRITETO.Printer
             SCmn_ResourceMine_errorCause = "Causa: ";
 
             // Form1 texts.
-            SLang_All_00210091_11 = "Parámetros";
             SLang_All_00210186_11 = "Fuente de caracteres";
             SLang_All_00210258_15 = "Destello tras el corte";
             SLang_All_00010002_11 = ": ";
-            SLang_All_00010023_11 = "no admitido";
-            SLang_All_00010024_11 = "lectura y escritura";
             SLang_All_00010026_13 = "solo escritura";
             SLang_Pos_00010005_11 = "Soporte: ";
             SLang_Pos_00010004_11 = "se puede configurar (0 a 60)";
@@ -1007,17 +997,13 @@ namespace BRITETO.Printer
             SLang_USBSet_VirtualCom = "Puerto COM virtual";
 
             // FormSetting_TP80BE texts.
-            SLang_All_00010021_11 = "{0} debe ser un número entero de {1} a {2}.";
             SLang_All_00210004_12 = "Protocolo";
-            SLang_All_00210099_53 = "Parámetros leídos.";
-            SLang_All_00210207_16 = "Leyendo [{0}]...";
             SLang_All_00210361_11 = "No se pudo cerrar el puerto.";
             SLang_All_00210362_11 = "El zumbador interno y el externo no pueden estar activos a la vez.";
             SLang_All_00230526_01 = "Seleccione el modo UTF-8";
             SLang_All_00240513_01 = "Modo Ethernet";
 
             // uscDFUUpdata texts.
-            SLang_All_00010002_11 = ":";
             SLang_All_00210120_11 = "ms";
             SLang_All_00210342_11 = "Retardo de respuesta de la impresora";
             SLang_All_00210343_11 = "Rango: {0}~{1}";

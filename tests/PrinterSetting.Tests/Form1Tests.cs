@@ -288,7 +288,7 @@ namespace BRITETO.Tests
         {
             Form tmpForm = Open("--model TP80C --programmer");
 
-            Assert.Equal("Character font: read and write", C<TextBox>(tmpForm, "txtSupport_CharacterFont").Text);
+            Assert.Equal("Character font: Available", C<TextBox>(tmpForm, "txtSupport_CharacterFont").Text);
             Assert.Equal("Flash after cut: write only", C<TextBox>(tmpForm, "txtSupport_FlashAfterCut").Text);
             Assert.Equal("Support: Signal light flashing time: not supported", C<Label>(tmpForm, "lblSignalLightFlashingTime_Tip1").Text);
         }
@@ -327,7 +327,7 @@ namespace BRITETO.Tests
         {
             Form tmpForm = Open("--model TP808 --language es-VE");
 
-            Assert.Equal("Parámetros", C<TabPage>(tmpForm, "tabpUserParaA").Text);
+            Assert.Equal("Configuración de parámetros", C<TabPage>(tmpForm, "tabpUserParaA").Text);
             Assert.Equal("Tiempo de parpadeo de la luz de señal", C<Label>(tmpForm, "lblSignalLightFlashingTime").Text);
             Assert.Equal("Modo de entrada UTF-8:", C<Label>(tmpForm, "UTF_8ModeLable").Text);
             Assert.Equal("Reimpresión tras falta de papel", C<Label>(tmpForm, "label1").Text);

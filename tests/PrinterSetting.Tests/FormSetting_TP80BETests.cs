@@ -184,7 +184,7 @@ namespace BRITETO.Tests
         }
 
         [Theory]
-        [InlineData("POS80K", "txtAdThreshold=65536", "AD threshold must be a whole number from 0 to 65535.")]
+        [InlineData("POS80K", "txtAdThreshold=65536", "AD threshold must be a number from 0 to 65535.")]
         [InlineData("TP80NC-H", "BuzzerC_chkBuzzerInBuzzerState=1;BuzzerC_chkBuzzerOutBuzzerState=1", "The built-in and the external buzzer cannot both be on.")]
         [InlineData("TP80BE", "comboBox4=", "Please select UTF-8 mode")]
         public void CheckTheDataStopsBeforeTheSaveWithItsMessage(String tmpfModel, String tmpfShown, String tmpfMessage)
