@@ -7,8 +7,9 @@ using System.Windows.Forms;
 namespace BRITETO.Printer
 {
     /// <summary>
-    /// The printer's downloads (firmware, packages, fonts) and their notices. The frames are in
-    /// /work/notes/wire.md, "Downloads".
+    /// The printer's downloads (firmware, packages, fonts) and their notices: a start frame, then
+    /// the file in numbered packets that the printer acknowledges one by one (the frames are
+    /// listed at the top of the stand-in printer's StandInPrinter.Downloads.cs).
     /// </summary>
     public partial class BasePrinter
     {

@@ -1,7 +1,7 @@
 // A stand-in for the receipt printer (a device), not the real thing: a small TCP server on
-// 127.0.0.1 that keeps the printer's state in memory and answers the frames of
-// /work/notes/wire.md from that state. Firmware download frames are added in another file of this
-// partial class (see StandInHandlerAttribute).
+// 127.0.0.1 that keeps the printer's state in memory and answers from that state the frames that
+// BasePrinter, Command_Key and PrinterGDS send (their class comments give the frames). Firmware
+// download frames are added in another file of this partial class (see StandInHandlerAttribute).
 
 using System;
 using System.Collections.Generic;
