@@ -103,6 +103,10 @@ namespace BRITETO.Tests
         /// </summary>
         private void State(String tmpfState, Boolean tmpfCheck)
         {
+            if (tmpfCheck)
+            {
+                M_Env.Settle();
+            }
             foreach (String tmpItem in tmpfState.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 String[] tmpv = tmpItem.Split('=');

@@ -81,6 +81,18 @@ namespace BRITETO.Tests
         }
 
         /// <summary>
+        /// Waits until the stand-in has taken all that the window sent before it closed its port:
+        /// the stand-in serves one connection at a time, so it answers this one only after that.
+        /// </summary>
+        public void Settle()
+        {
+            BRITETO.Printer.BasePrinter tmpPrinter = new BRITETO.Printer.BasePrinter("");
+
+            tmpPrinter.PortAddress = "127.0.0.1:" + StandIn.Port;
+            tmpPrinter.GetVersionESC();
+        }
+
+        /// <summary>
         /// A private field or control of the window.
         /// </summary>
         public static T Get<T>(object tmpfObject, String tmpfName)

@@ -96,16 +96,27 @@ namespace BRITETO.Tests
             {
                 Form tmpForm = (Form)typeof(CommonDialog).GetField("form", tmpFlags).GetValue(tmpDialog);
 
+                // Clicked again on each tick while the dialog shows: Mono's dialog may not take the
+                // first click while it still fills its file list.
                 if ((tmpForm != null) && tmpForm.Visible)
                 {
-                    tmpTimer.Stop();
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", tmpFlags).GetValue(tmpDialog)).Text = tmpfFile;
                     ((Button)typeof(FileDialog).GetField("openSaveButton", tmpFlags).GetValue(tmpDialog)).PerformClick();
                 }
             };
+            tmpDialog.InitialDirectory = M_Dir;
             tmpTimer.Start();
             Ctl<Button>("btnSelectFile").PerformClick();
             tmpTimer.Dispose();
+        }
+
+        /// <summary>
+        /// Puts the file in the file box, as the dialog does, for the tests of the downloads that
+        /// use nothing else of the choice: Mono's file dialog is slow and now and then hangs.
+        /// </summary>
+        private void Take(String tmpfFile)
+        {
+            Ctl<TextBox>("txtSelectedFile").Text = tmpfFile;
         }
 
         /// <summary>
@@ -173,7 +184,14 @@ namespace BRITETO.Tests
             int tmpPackets = (tmpfType == "GeneralDL") ? 5 : 3;
 
             Open(tmpfModel, tmpfType);
-            Choose(tmpFile);
+            if (tmpfType == "GeneralDL")
+            {
+                Choose(tmpFile);
+            }
+            else
+            {
+                Take(tmpFile);
+            }
             Download();
 
             Assert.Single(M_Env.StandIn.Downloads);
@@ -196,7 +214,7 @@ namespace BRITETO.Tests
             M_Env.StandIn.RefusePacket = tmpfRefuse;
             M_Env.StandIn.PacketDelay = tmpfDelay;
             M_Ctl.printer.ReadTimeout = 200;
-            Choose(MakeFile("fw.bin", 2500, ""));
+            Take(MakeFile("fw.bin", 2500, ""));
             Download();
 
             Assert.Empty(M_Env.StandIn.Downloads);
@@ -210,7 +228,7 @@ namespace BRITETO.Tests
         public void AMachineCodeThatDiffersAsksAndNoStopsBeforeAnythingIsSent()
         {
             Open("TP808", "DFU");
-            Choose(MakeFile("fw.bin", 2500, "XX9999"));
+            Take(MakeFile("fw.bin", 2500, "XX9999"));
             M_Env.Answer = DialogResult.No;
             Download();
             Assert.Equal(new[] { GlobalLangVar.SLang_All_00210253_14 }, M_Env.Messages);
@@ -250,7 +268,7 @@ namespace BRITETO.Tests
         {
             Open("TP80C", "DFU");
             M_Env.StandIn.PacketDelay = 50;
-            Choose(MakeFile("fw.bin", 40 * 1024, ""));
+            Take(MakeFile("fw.bin", 40 * 1024, ""));
             Ctl<Button>("btnDownload").PerformClick();
             WaitFor(() => M_Env.StandIn.PacketCount >= 2);
             if (tmpfByClosing)
