@@ -322,7 +322,7 @@ namespace BRITETO.Printer
         /// </summary>
         private Boolean SendPackets(List<byte[]> tmpfPackets, int tmpfTotal)
         {
-            byte[] tmpHead = Encoding.ASCII.GetBytes("\x1B\x1C& V1 dlpacket\r\n");
+            byte[] tmpHead = Command_Key.GetHead("dlpacket");
             byte[] tmpFrame;
             ushort tmpCrc;
 
@@ -394,7 +394,7 @@ namespace BRITETO.Printer
         /// </summary>
         private void WriteDownloadText(String tmpfText)
         {
-            byte[] tmpData = Encoding.ASCII.GetBytes("\x1B\x1C& V1 " + tmpfText + "\r\n");
+            byte[] tmpData = Command_Key.GetHead(tmpfText);
 
             WriteData(tmpData, tmpData.Length);
         }

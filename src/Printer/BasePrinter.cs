@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 
 namespace BRITETO.Printer
@@ -227,11 +225,7 @@ namespace BRITETO.Printer
                 }
                 WriteData(tmpCmd, tmpCmd.Length);
                 tmpLen = ReadData(ref tmpAnswer);
-                while ((tmpLen > 0) && (tmpAnswer[tmpLen - 1] == 0))
-                {
-                    tmpLen--;
-                }
-                return Encoding.ASCII.GetString(tmpAnswer, 0, tmpLen);
+                return GlobalCmnVar.BytesToStr_ByAscii(tmpAnswer, 0, tmpLen);
             }
             finally
             {

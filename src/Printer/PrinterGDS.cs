@@ -32,12 +32,15 @@ namespace BRITETO.Printer
         /// </summary>
         public String MY_Get_sWOfGetval_String(String tmpfName)
         {
-            return "\x1B\x1C& V1 getval \"" + tmpfName + "\"\r\n";
+            return Encoding.ASCII.GetString(Command_Key.GetHead("getval \"" + tmpfName + "\""));
         }
 
-        private void WriteStr(String tmpfCmd)
+        /// <summary>
+        /// Sends the verb in the command head (Command_Key.GetHead).
+        /// </summary>
+        private void WriteVerb(String tmpfVerb)
         {
-            byte[] tmpData = Encoding.ASCII.GetBytes(tmpfCmd);
+            byte[] tmpData = Command_Key.GetHead(tmpfVerb);
 
             M_Printer.WriteData(tmpData, tmpData.Length);
         }
@@ -47,21 +50,18 @@ namespace BRITETO.Printer
         /// </summary>
         public String GetVal(String tmpfName)
         {
+            byte[] tmpCmd = Encoding.ASCII.GetBytes(MY_Get_sWOfGetval_String(tmpfName));
             byte[] tmpAnswer = new byte[256];
             int tmpLen;
 
-            WriteStr(MY_Get_sWOfGetval_String(tmpfName));
+            M_Printer.WriteData(tmpCmd, tmpCmd.Length);
             tmpLen = M_Printer.ReadData(ref tmpAnswer);
-            while ((tmpLen > 0) && (tmpAnswer[tmpLen - 1] == 0))
-            {
-                tmpLen--;
-            }
-            return Encoding.ASCII.GetString(tmpAnswer, 0, tmpLen);
+            return GlobalCmnVar.BytesToStr_ByAscii(tmpAnswer, 0, tmpLen);
         }
 
         public void SetVal(String tmpfName, String tmpfValue)
         {
-            WriteStr("\x1B\x1C& V1 setval \"" + tmpfName + "\" \"" + tmpfValue + "\"\r\n");
+            WriteVerb("setval \"" + tmpfName + "\" \"" + tmpfValue + "\"");
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace BRITETO.Printer
         /// </summary>
         public void DoActive(String tmpfName)
         {
-            WriteStr("\x1B\x1C& V1 doactive \"" + tmpfName + "\"\r\n");
+            WriteVerb("doactive \"" + tmpfName + "\"");
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace BRITETO.Printer
         {
             byte[] tmpAnswer = new byte[1];
 
-            WriteStr("\x1B\x1C& V1 getactres \"" + DO_save_param_zone + "\"\r\n");
+            WriteVerb("getactres \"" + DO_save_param_zone + "\"");
             if (M_Printer.ReadData(ref tmpAnswer) != 1)
             {
                 return false;

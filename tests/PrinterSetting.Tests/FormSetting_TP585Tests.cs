@@ -83,13 +83,8 @@ namespace BRITETO.Tests
         private static void WaitRead(Form tmpfForm)
         {
             Timer tmpTimer = TestEnv.Get<Timer>(tmpfForm, "tmGet");
-            DateTime tmpEnd = DateTime.Now.AddSeconds(10);
 
-            do
-            {
-                TestEnv.Pump(20);
-            }
-            while (tmpTimer.Enabled && (DateTime.Now < tmpEnd));
+            TestEnv.WaitFor(() => !tmpTimer.Enabled, 10);
         }
 
         private static T C<T>(Form tmpfForm, String tmpfName)

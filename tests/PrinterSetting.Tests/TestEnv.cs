@@ -93,6 +93,21 @@ namespace BRITETO.Tests
         }
 
         /// <summary>
+        /// Runs the message loop until tmpfDone holds or tmpfSeconds have passed; tells whether it
+        /// holds.
+        /// </summary>
+        public static Boolean WaitFor(Func<Boolean> tmpfDone, int tmpfSeconds)
+        {
+            DateTime tmpEnd = DateTime.Now.AddSeconds(tmpfSeconds);
+
+            while (!tmpfDone() && (DateTime.Now < tmpEnd))
+            {
+                Pump(10);
+            }
+            return tmpfDone();
+        }
+
+        /// <summary>
         /// A private field or control of the window.
         /// </summary>
         public static T Get<T>(object tmpfObject, String tmpfName)

@@ -130,12 +130,7 @@ namespace BRITETO.Tests
 
         private static void WaitFor(Func<Boolean> tmpfDone)
         {
-            DateTime tmpEnd = DateTime.Now.AddSeconds(20);
-
-            while (!tmpfDone() && (DateTime.Now < tmpEnd))
-            {
-                TestEnv.Pump(10);
-            }
+            TestEnv.WaitFor(tmpfDone, 20);
             TestEnv.Pump(50);
             Assert.True(tmpfDone());
         }
