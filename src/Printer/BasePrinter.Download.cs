@@ -158,6 +158,12 @@ namespace BRITETO.Printer
                     AddPackets(tmpPackets, tmpData, tmpPos + 76, tmpSize);
                     tmpPos += 76 + tmpSize;
                 }
+                // A file cut short holds fewer packets than its headers gave the control to count.
+                if ((tmpPackets.Count < tmpfCount) || (tmpPos < tmpData.Length))
+                {
+                    RaiseNotice(DownloadNoticeEventType.Error, tmpfCount, 0, "The file holds " + tmpPackets.Count + " of the " + tmpfCount + " packets that its headers announce.");
+                    return false;
+                }
                 return SendPackets(tmpPackets, tmpfCount);
             });
         }
@@ -236,9 +242,12 @@ namespace BRITETO.Printer
                 AddPackets(tmpPackets, tmpData, 0, tmpData.Length);
                 RaiseNotice(DownloadNoticeEventType.WhatWeShouldDo, tmpPackets.Count, 0, "");
                 WriteData(tmpCmd, tmpCmd.Length);
-                // A DOWNLOAD cannot stop halfway: the printer would read what follows as the file.
                 for (int i = 0; i < tmpPackets.Count; i++)
                 {
+                    if (CancelCommunication)
+                    {
+                        return false;
+                    }
                     WriteData(tmpPackets[i], tmpPackets[i].Length);
                     RaiseNotice(DownloadNoticeEventType.CompleteOnePacket, tmpPackets.Count, i + 1, "");
                 }

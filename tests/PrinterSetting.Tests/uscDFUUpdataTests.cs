@@ -219,6 +219,24 @@ namespace BRITETO.Tests
             AssertButtonsBack();
         }
 
+        [Theory]
+        [InlineData(1076, 2, 3)]
+        [InlineData(1616, 3, 5)]
+        public void AGeneralDLFileCutInABodyOrAHeaderEndsAsAFailure(int tmpfLength, int tmpfHeld, int tmpfCount)
+        {
+            String tmpFile = MakePackageFile();
+            String tmpCause = "The file holds " + tmpfHeld + " of the " + tmpfCount + " packets that its headers announce.";
+
+            File.WriteAllBytes(tmpFile, File.ReadAllBytes(tmpFile).Take(tmpfLength).ToArray());
+            Open("TP80C", "GeneralDL");
+            Choose(tmpFile);
+            Download();
+
+            Assert.Equal(0, M_Env.StandIn.PacketCount);
+            Assert.Equal(new[] { ResourceMine.fontDownloadFailureAndRestartPrinter + ResourceMine.errorCause + tmpCause }, M_Env.Messages);
+            Assert.Equal(tmpCause, Ctl<Label>("lblStatus").Text);
+        }
+
         [Fact]
         public void AMachineCodeThatDiffersAsksAndNoStopsBeforeAnythingIsSent()
         {
@@ -257,15 +275,16 @@ namespace BRITETO.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void CancelStopsARunningDownloadAndPutsTheButtonsBack(Boolean tmpfByClosing)
+        [InlineData("DFU", false)]
+        [InlineData("DFU", true)]
+        [InlineData("TSPL", false)]
+        public void CancelStopsARunningDownloadAndPutsTheButtonsBack(String tmpfType, Boolean tmpfByClosing)
         {
-            Open("TP80C", "DFU");
+            Open("TP80C", tmpfType);
             M_Env.StandIn.PacketDelay = 50;
-            Take(MakeFile("fw.bin", 40 * 1024, ""));
+            Take(MakeFile("fw.bin", 400 * 1024, ""));
             Ctl<Button>("btnDownload").PerformClick();
-            WaitFor(() => M_Env.StandIn.PacketCount >= 2);
+            WaitFor(() => Ctl<ProgressBar>("pbDownload").Value >= 2);
             if (tmpfByClosing)
             {
                 M_Form.Close();
