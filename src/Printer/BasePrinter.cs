@@ -208,7 +208,7 @@ namespace BRITETO.Printer
 
         /// <summary>
         /// Asks the printer its firmware version (GS I A); opens and closes the port when it was
-        /// closed. Returns "" when the printer does not answer.
+        /// closed. Returns "" when the printer does not answer, or nothing answers at its address.
         /// </summary>
         public String GetVersionESC()
         {
@@ -226,6 +226,10 @@ namespace BRITETO.Printer
                 WriteData(tmpCmd, tmpCmd.Length);
                 tmpLen = ReadData(ref tmpAnswer);
                 return GlobalCmnVar.BytesToStr_ByAscii(tmpAnswer, 0, tmpLen);
+            }
+            catch (Exception)
+            {
+                return "";
             }
             finally
             {

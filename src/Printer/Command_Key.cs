@@ -87,15 +87,19 @@ namespace BRITETO.Printer
         #region GetVal
 
         /// <summary>
-        /// Reads tmpfLen bytes of the key into tmpfData; false when the printer does not answer
-        /// them all.
+        /// Reads tmpfLen bytes of the key into tmpfData; throws, naming the key, when the printer
+        /// does not answer them all.
         /// </summary>
         public Boolean GetVal(byte tmpfArea, ushort tmpfKey, ref byte[] tmpfData, byte tmpfLen)
         {
             byte[] tmpFrame = GetKeyFrame("getkey", tmpfArea, tmpfKey, null, tmpfLen);
 
             M_Printer.WriteData(tmpFrame, tmpFrame.Length);
-            return M_Printer.ReadData(ref tmpfData, 0, tmpfLen, 0, true) == tmpfLen;
+            if (M_Printer.ReadData(ref tmpfData, 0, tmpfLen, 0, true) != tmpfLen)
+            {
+                throw new Exception(String.Format("The printer did not answer the read of key 0x{0:X4}.", tmpfKey));
+            }
+            return true;
         }
 
         public Boolean GetVal(byte tmpfArea, ushort tmpfKey, ref byte tmpfValue)

@@ -64,9 +64,10 @@ namespace BRITETO.StandIn
         /// </summary>
         public readonly object SyncRoot = new object();
         /// <summary>
-        /// The GDS values by name, as text; a name not here reads as "".
+        /// The GDS values by name, as text; a name not here reads as "". It starts with the
+        /// factory code page.
         /// </summary>
-        public readonly Dictionary<String, String> Gds = new Dictionary<String, String>();
+        public readonly Dictionary<String, String> Gds = new Dictionary<String, String> { { CV_CodePage, "936" } };
         /// <summary>
         /// The GS ( E settings: setting a to n; a setting not here reads as 0.
         /// </summary>
@@ -117,6 +118,14 @@ namespace BRITETO.StandIn
         /// </summary>
         private readonly Dictionary<int, byte[]> M_Keys = new Dictionary<int, byte[]>();
         /// <summary>
+        /// The factory values, in every area, of the keys whose 0 the settings windows do not
+        /// offer: density 3, paper width 576 dots, 9600 baud, 8 data bits, buzzer volume 3,
+        /// speaker volume 4, protocol ESC (7).
+        /// </summary>
+        private static readonly Dictionary<ushort, byte[]> M_FactoryKeys = new Dictionary<ushort, byte[]> {
+            { 0x0101, new byte[] { 3 } }, { 0x0102, BitConverter.GetBytes((short)576) }, { 0x0107, BitConverter.GetBytes(9600) },
+            { 0x0108, new byte[] { 8 } }, { 0x0112, new byte[] { 3 } }, { 0x0115, new byte[] { 4 } }, { 0x0121, new byte[] { 7 } } };
+        /// <summary>
         /// For each key written, whether its last write was stored (true) or refused (false).
         /// </summary>
         private readonly Dictionary<ushort, Boolean> M_KeyDone = new Dictionary<ushort, Boolean>();
@@ -164,7 +173,8 @@ namespace BRITETO.StandIn
         #region State access
 
         /// <summary>
-        /// The stored bytes of (area, key), a copy; null when the key has no value yet.
+        /// The stored bytes of (area, key), a copy; its factory value, or null, when the key has
+        /// no value yet.
         /// </summary>
         public byte[] GetKey(byte tmpfArea, ushort tmpfKey)
         {
@@ -172,7 +182,7 @@ namespace BRITETO.StandIn
 
             lock (SyncRoot)
             {
-                if (!M_Keys.TryGetValue(KeyId(tmpfArea, tmpfKey), out tmpData))
+                if (!M_Keys.TryGetValue(KeyId(tmpfArea, tmpfKey), out tmpData) && !M_FactoryKeys.TryGetValue(tmpfKey, out tmpData))
                 {
                     return null;
                 }

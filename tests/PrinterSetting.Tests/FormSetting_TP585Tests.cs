@@ -186,7 +186,7 @@ namespace BRITETO.Tests
                 Key(0, Command_Key.PARA_Horn_Vol), Key(0, Command_Key.PARA_Font_Set) });
             Assert.Equal(new[] { 4, 168, 144 }, new[] { Key(0, Command_Key.PARA_paper_reduce_mode),
                 Key(0, Command_Key.PARA_feed_after_print), Key(0, Command_Key.PARA_position_to_print) });
-            Assert.Equal(-1, Key(1, Command_Key.PARA_print_width));
+            Assert.Equal(-1, Key(1, Command_Key.PARA_uart_stopbits));
 
             Form tmpAgain = Open("--model", "TP585L", "--factory");
             Assert.Equal("115200", C<ComboBox>(tmpAgain, "cmbBaudRate").Text);

@@ -174,8 +174,6 @@ namespace BRITETO.Tests
         [InlineData("TP80V", "2.0.30", "BRITETO", "", "reset=1", "SetOKRestaring")]
         public void OkWritesTheShownParametersSavesAndANewReadShowsThem(String tmpfModel, String tmpfVersion, String tmpfCompany, String tmpfShown, String tmpfState, String tmpfTip)
         {
-            // A printer whose density, baud rate and data bits are valid captions.
-            State("0101=03;0107=80 25 00 00;0108=08", false);
             M_Env.StandIn.Version = tmpfVersion;
             Form tmpForm = Open(tmpfModel, tmpfCompany);
             Set(tmpForm, tmpfShown);
@@ -193,7 +191,6 @@ namespace BRITETO.Tests
         [InlineData("TP80BE", "comboBox4=", "Please select UTF-8 mode")]
         public void CheckTheDataStopsBeforeTheSaveWithItsMessage(String tmpfModel, String tmpfShown, String tmpfMessage)
         {
-            State("0101=03;0107=80 25 00 00;0108=08", false);
             Form tmpForm = Open(tmpfModel, "BRITETO");
             Set(tmpForm, tmpfShown);
 
@@ -201,6 +198,39 @@ namespace BRITETO.Tests
 
             Assert.Equal(tmpfMessage, Assert.Single(M_Env.Messages));
             State("save=0;00E5=-", true);
+        }
+
+        [Theory]
+        [InlineData("TP80BE", false)]
+        [InlineData("TP80K", true)]
+        public void TheSerialRowsThatTheModelNeitherReadsNorWritesAreNotShown(String tmpfModel, Boolean tmpfShown)
+        {
+            Form tmpForm = Open(tmpfModel, "BRITETO");
+
+            foreach (String tmpName in new[] { "label9", "cmbDataLength", "label12", "comboBox6", "label10", "cmbParitySelecttion" })
+            {
+                Assert.Equal(tmpfShown, TestEnv.Get<Control>(tmpForm, tmpName).Visible);
+            }
+            Assert.True(TestEnv.Get<ComboBox>(tmpForm, "cmbHandshaking").Visible);
+        }
+
+        [Theory]
+        [InlineData("2.0.30", "radioButton2;radioButton7;radioButton8;radioButton9;radioButton10;radioButton3;radioButton11;radioButton12;radioButton13;radioButton14", "radioButton1;radioButton4")]
+        [InlineData("2.0.20", "radioButton2;radioButton1;radioButton3;radioButton4", "radioButton7;radioButton8;radioButton9;radioButton10;radioButton11;radioButton12;radioButton13;radioButton14")]
+        public void EachCutterGroupOffersOnlyTheChoicesOfThePrintersCutterMode(String tmpfVersion, String tmpfShown, String tmpfHidden)
+        {
+            M_Env.StandIn.Version = tmpfVersion;
+            Form tmpForm = Open("TP80K", "BRITETO");
+
+            TestEnv.Get<TabControl>(tmpForm, "tabcA").SelectedTab = TestEnv.Get<TabPage>(tmpForm, "tabpUserParaCutter");
+            foreach (String tmpName in tmpfShown.Split(';'))
+            {
+                Assert.True(TestEnv.Get<RadioButton>(tmpForm, tmpName).Visible, tmpName);
+            }
+            foreach (String tmpName in tmpfHidden.Split(';'))
+            {
+                Assert.False(TestEnv.Get<RadioButton>(tmpForm, tmpName).Visible, tmpName);
+            }
         }
 
         [Theory]

@@ -443,6 +443,15 @@ namespace BRITETO.Printer.Settings
                 txtAdThreshold.Enabled = true;
             }
 
+            // Each cutter group offers only the choices that the printer's cutter mode takes: None
+            // and the actions 4 to 7 in the new mode, None and Cut in the old one.
+            radioButton1.Visible = radioButton4.Visible = !isNewCutterMode;
+            foreach (RadioButton tmpButton in new RadioButton[] { radioButton7, radioButton8, radioButton9, radioButton10, radioButton11, radioButton12, radioButton13, radioButton14 })
+            {
+                tmpButton.Visible = isNewCutterMode;
+                tmpButton.Top -= isNewCutterMode ? 28 : 0;
+            }
+
             // Limits the out-buzzer beep count to three typed characters. Its range is not checked
             // here.
             txtBuzzerOutBuzzerBeepTimes.MaxLength = 3;
@@ -554,6 +563,15 @@ namespace BRITETO.Printer.Settings
                 M_ToSet_ComFlowControl = false;
             }
 
+            // These models neither read nor write the data bits, stop bits and parity, so those
+            // rows are not shown, and flow control moves up under the baud rate.
+            if (GlobalConst.FTN_USBSet_Type1.Contains("," + tmpfBritetoName + ","))
+            {
+                label9.Visible = cmbDataLength.Visible = label12.Visible = comboBox6.Visible = label10.Visible = cmbParitySelecttion.Visible = false;
+                label11.Top = label9.Top;
+                cmbHandshaking.Top = cmbDataLength.Top;
+                groupBox5.Height -= 90;
+            }
         }
 
         /// <summary>
