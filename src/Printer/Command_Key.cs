@@ -105,37 +105,28 @@ namespace BRITETO.Printer
         public Boolean GetVal(byte tmpfArea, ushort tmpfKey, ref byte tmpfValue)
         {
             byte[] tmpData = new byte[1];
-            Boolean tmpOk = GetVal(tmpfArea, tmpfKey, ref tmpData, 1);
 
-            if (tmpOk)
-            {
-                tmpfValue = tmpData[0];
-            }
-            return tmpOk;
+            GetVal(tmpfArea, tmpfKey, ref tmpData, 1);
+            tmpfValue = tmpData[0];
+            return true;
         }
 
         public Boolean GetVal(byte tmpfArea, ushort tmpfKey, ref short tmpfValue)
         {
             byte[] tmpData = new byte[2];
-            Boolean tmpOk = GetVal(tmpfArea, tmpfKey, ref tmpData, 2);
 
-            if (tmpOk)
-            {
-                tmpfValue = BitConverter.ToInt16(tmpData, 0);
-            }
-            return tmpOk;
+            GetVal(tmpfArea, tmpfKey, ref tmpData, 2);
+            tmpfValue = BitConverter.ToInt16(tmpData, 0);
+            return true;
         }
 
         public Boolean GetVal(byte tmpfArea, ushort tmpfKey, ref int tmpfValue)
         {
             byte[] tmpData = new byte[4];
-            Boolean tmpOk = GetVal(tmpfArea, tmpfKey, ref tmpData, 4);
 
-            if (tmpOk)
-            {
-                tmpfValue = BitConverter.ToInt32(tmpData, 0);
-            }
-            return tmpOk;
+            GetVal(tmpfArea, tmpfKey, ref tmpData, 4);
+            tmpfValue = BitConverter.ToInt32(tmpData, 0);
+            return true;
         }
 
         #endregion
