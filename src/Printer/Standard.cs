@@ -55,7 +55,7 @@ namespace BRITETO.Printer
                                         GlobalPrintConst.GetDef__CModelName_PPTII_A_COM__TP57(), GlobalPrintConst.GetDef__CModelName_TP80BL__TP85U(), GlobalPrintConst.GetDef__CModelName_TP80BE__TP85E(),
                                         GlobalPrintConst.GetDef__CModelName_N31__X7(), GlobalPrintConst.GetDef__CModelName_2051(), GlobalPrintConst.GetDef__CModelName_N31__DL_730CII(),
                                         GlobalPrintConst.GetDef__CModelName_TP808__TP808_CJ(), GlobalPrintConst.GetDef__CModelName_FC24F_LCD(), GlobalPrintConst.GetDef__CModelName_1078(),"N31C",
-                                        "HC-D310",GlobalPrintConst.GetDef__CModelName_1073(),"P1A1","P2Z1","MT810","LM31","PM231","HM-C220","HM-C221","PT568","TP80N-M","TP8ONC-M","HC-D410","SL43W",
+                                        "HC-D310",GlobalPrintConst.GetDef__CModelName_1073(),"P1A1","P2Z1","MT810","LM31","PM231","HM-C220","HM-C221","PT568","TP80N-M","TP80NC-M","HC-D410","SL43W",
                                         "D25BT","TP80NB-M","KT350","KT351","TP80N-H","TP80NC-H","TP80NS","D35X","HM-A200U","TP582L","TP80N-L","TP80NB-L","HM-A300X",
                                         "TP808 Plus","S1","TP586W","N31D","HM-T300EPRT", "PT565", "TP80N-PS", "TL31", "TP80R","TP80RL", "TP80G", "TP80GL"};
 

@@ -241,19 +241,21 @@ namespace BRITETO.Tests
             Assert.Equal(0, M_Env.StandIn.SaveCount);
         }
 
-        [Fact]
-        public void ARefusedWriteStopsTheChainAndShowsSettingsFailure()
+        [Theory]
+        [InlineData(Command_Key.PARA_print_width)]
+        [InlineData(Command_Key.PARA_arabic_print_mode)]
+        public void ARefusedWriteStopsTheChainAndShowsSettingsFailure(ushort tmpfRefusedKey)
         {
             Seed(1);
             Form tmpForm = Open("--model", "TP585");
 
-            M_Env.StandIn.RefusedKeys.Add(Command_Key.PARA_print_width);
+            M_Env.StandIn.RefusedKeys.Add(tmpfRefusedKey);
             C<ComboBox>(tmpForm, "comboBox1").Text = "6";
             C<ComboBox>(tmpForm, "cmbBaudRate").Text = "4800";
             Click(tmpForm, "btnOK");
 
             Assert.Equal(new[] { "Saving the settings failed!" }, M_Env.Messages);
-            Assert.Equal(6, Key(1, Command_Key.PARA_print_density));
+            Assert.Equal(tmpfRefusedKey == Command_Key.PARA_print_width ? 6 : 3, Key(1, Command_Key.PARA_print_density));
             Assert.Equal(9600, Key(1, Command_Key.PARA_uart_baudrate));
             Assert.False(M_Env.StandIn.KeyWriteDone(Command_Key.PARA_uart_baudrate));
             Assert.Equal(0, M_Env.StandIn.SaveCount);

@@ -45,6 +45,7 @@ namespace BRITETO.Tests
         {
             Standard.company = OemCompany.AfterSales;
             Assert.Equal(215, Standard.SupportPrinterList.Length);
+            Assert.Contains("TP80NC-M", Standard.SupportPrinterList);
             Standard.company = OemCompany.BRITETO;
             Assert.Equal(215, Standard.SupportPrinterList.Length);
             Assert.Contains("TL31", Standard.SupportPrinterList);

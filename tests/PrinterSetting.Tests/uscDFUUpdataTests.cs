@@ -292,13 +292,37 @@ namespace BRITETO.Tests
             else
             {
                 Ctl<Button>("btnCancel").PerformClick();
+                Assert.False(Ctl<Button>("btnDownload").Visible);
             }
             WaitFor(() => !Ctl<Thread>("downloadThread").IsAlive);
 
             Assert.Empty(M_Env.StandIn.Downloads);
             Assert.True(M_Env.StandIn.PacketCount < 40);
-            Assert.Equal(tmpfByClosing ? new String[0] : new[] { ResourceMine.fontDownloadFailureAndRestartPrinter }, M_Env.Messages);
+            Assert.Empty(M_Env.Messages);
+            // A closed window's buttons stay as they were: the worker's completion has no window
+            // to run on.
+            if (!tmpfByClosing)
+            {
+                AssertButtonsBack();
+            }
+        }
+
+        [Fact]
+        public void ADelayThatIsNotANumberFailsTheDownloadWithItsReasonAndOnLeavingTheBoxGetsTheDefault()
+        {
+            Open("TP80BE", "Bin_WithDoEnterOtaInHead_WithDoOtaInPacket");
+            TextBox tmpDelay = Ctl<TextBox>("txtReadResponseInHead_Before_Delay");
+
+            tmpDelay.Text = "abc";
+            Take(MakeFile("fw.bin", 2500, "BT0001"));
+            Download();
+            Assert.Single(M_Env.Messages);
+            Assert.StartsWith(ResourceMine.fontDownloadFailureAndRestartPrinter + ResourceMine.errorCause, M_Env.Messages[0]);
+            Assert.Equal(0, M_Env.StandIn.PacketCount);
             AssertButtonsBack();
+
+            TestEnv.Call(M_Ctl, "txtReadResponseInHead_Before_Delay_Validated", tmpDelay, EventArgs.Empty);
+            Assert.Equal("1000", tmpDelay.Text);
         }
 
         [Theory]

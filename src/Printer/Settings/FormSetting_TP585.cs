@@ -1086,15 +1086,19 @@ namespace BRITETO.Printer.Settings
                     }
                 }
 
-                if (GlobalCmnVar.ContainsBritetoName(
+                if ((_sThisResultFlag == true) &&
+                    (GlobalCmnVar.ContainsBritetoName(
                         GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","),
-                        GlobalConst.SoundSetting) == true)
+                        GlobalConst.SoundSetting) == true))
                 {
                     _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_buzzer_enable,
                         (byte)this.comboBox5.SelectedIndex == 1 ? 0 : 1);
                     // Volume is one-based on the device, so index 0 is sent as 1.
-                    _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_Horn_Vol,
-                        (byte)this.comboBox8.SelectedIndex + 1);
+                    if (_sThisResultFlag == true)
+                    {
+                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_Horn_Vol,
+                            (byte)this.comboBox8.SelectedIndex + 1);
+                    }
                 }
 
                 if ((_sThisResultFlag == true) &&

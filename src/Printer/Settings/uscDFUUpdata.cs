@@ -456,8 +456,8 @@ namespace BRITETO.Printer.Settings
                         if (this.txtReadResponseInHead_Before_Delay.Visible)
                         {
                             printer.Set_Temp__Cmn_ReadResponseInHead_Before_Delay_UseId(true);
-                            // Non-numeric text throws here. The outer catch then ends the thread
-                            // with no result message.
+                            // Non-numeric text throws here. The outer catch then ends the run as a
+                            // failure with the reason.
                             printer.Set_Temp__Cmn_ReadResponseInHead_Before_Delay(Convert.ToInt32(this.txtReadResponseInHead_Before_Delay.Text));
                         }
 
@@ -482,15 +482,28 @@ namespace BRITETO.Printer.Settings
                 #endregion
 
                 // When an Error notice has already shown a message, isShowErr skips a second one.
+                // A cancelled run ends as a cancel: the buttons come back with no result message.
                 if (this.lblStatus != null && !isShowErr)
                 {
                     // Invoke runs the completion on the UI thread and blocks until the message box
                     // is closed.
-                    lblStatus.Invoke(new System.EventHandler(this.downloadCompleted), new Object[] { this, new EventArgs() });
+                    lblStatus.Invoke(new System.EventHandler(this.downloadCompleted), new Object[] { printer.CancelCommunication ? (Object)btnCancel : this, new EventArgs() });
                 }
             }
-            catch(Exception)
+            catch(Exception gE)
             {
+                // What fails outside the download itself ends the run as a failure with its
+                // reason; the control may be gone by then.
+                try
+                {
+                    if (this.lblStatus != null && !isShowErr)
+                    {
+                        lblStatus.Invoke(new System.EventHandler(this.downloadCompleted), new Object[] { this, new DownloadNoticeEventArgs(DownloadNoticeEventType.Error, 0, 0, gE.Message) });
+                    }
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -569,8 +582,9 @@ namespace BRITETO.Printer.Settings
                 printer.CancelCommunication = true;
                 System.Threading.Thread.Sleep(1000);
                 // Passing btnCancel as sender skips the result message and only resets the
-                // buttons.
-                downloadCompleted(sender, e);
+                // buttons. A worker still running resets them itself when it ends.
+                if (!downloadThread.IsAlive)
+                    downloadCompleted(sender, e);
             }
             catch
             {/*Do nothing.*/
@@ -615,8 +629,14 @@ namespace BRITETO.Printer.Settings
         #region textBox有焦点没做一个
         private void txtReadResponseInHead_Before_Delay_Validated(object sender, EventArgs e)
         {
+            int tmpv;
+
             // Clamps typed values into the per-model range read in InitLanguage. Text that is not
-            // a number throws here.
+            // a number gets the default.
+            if (!int.TryParse(this.txtReadResponseInHead_Before_Delay.Text.Trim(), out tmpv))
+            {
+                this.txtReadResponseInHead_Before_Delay.Text = Cmn_ReadResponseInHead_Before_Delay_Def.ToString();
+            }
             if (Convert.ToInt32(this.txtReadResponseInHead_Before_Delay.Text.Trim()) > Cmn_ReadResponseInHead_Before_Delay_Max)
             {
                 this.txtReadResponseInHead_Before_Delay.Text = Cmn_ReadResponseInHead_Before_Delay_Max.ToString();
