@@ -8,9 +8,7 @@ using BRITETO.Printer.PrinterConfigure;
 
 namespace BRITETO.Printer.Settings
 {
-    public partial class 
-        FormSetting_TP80BE
-        : Form
+    public partial class FormSetting_TP80BE : Form
     {
         /// <summary>
         /// 【信息】响应“确定”按钮单击事件。
