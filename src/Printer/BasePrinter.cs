@@ -249,14 +249,6 @@ namespace BRITETO.Printer
         }
 
         /// <summary>
-        /// True when the printer's firmware version is at least tmpfVersion.
-        /// </summary>
-        public Boolean CheckVersionESC(String tmpfVersion)
-        {
-            return MoreVersionESC(tmpfVersion);
-        }
-
-        /// <summary>
         /// Compares two versions part by part as numbers ("2.0.26" is below "2.00.27"); a missing
         /// or non-numeric part counts as 0.
         /// </summary>

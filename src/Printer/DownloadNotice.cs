@@ -62,7 +62,7 @@ namespace BRITETO.Printer
         /// <summary>
         /// The text that the status label shows: the progress "Progress: 3/10", or the error.
         /// </summary>
-        public String StringHelper()
+        public String GetStatusText()
         {
             if (EventType == DownloadNoticeEventType.Error)
             {

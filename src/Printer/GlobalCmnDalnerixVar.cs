@@ -31,7 +31,7 @@ namespace BRITETO.Printer
         public static Obj_OemTC OemTC = new Obj_OemTC();
 
         /// <summary>
-        /// The model name under which the lists know a model; names are the same in this build.
+        /// The model name under which the lists know a model: the model's own name.
         /// </summary>
         public static String ModelName2ModelName(String tmpfBritetoName)
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace BRITETO.Printer
@@ -101,11 +100,6 @@ namespace BRITETO.Printer
 
                 tmpfTabControl.TabPages.Insert(Math.Min(tmpIndex, tmpfTabControl.TabPages.Count), tmpfPage);
             }
-        }
-
-        public static void DoSleep(int tmpfMilliseconds)
-        {
-            Thread.Sleep(tmpfMilliseconds);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace BRITETO.Printer
         /// <summary>
         /// The title without the language tag in front of it ("[xx]Title" gives "Title").
         /// </summary>
-        public static String TrimPreLangStrFromTitle1(String tmpfTitle)
+        public static String TrimPreLangStrFromTitle(String tmpfTitle)
         {
             if (tmpfTitle.StartsWith("[") && (tmpfTitle.IndexOf(']') > 0))
             {
@@ -82,14 +82,6 @@ namespace BRITETO.Printer
         {
             tmpfComboBox.Items.Clear();
             tmpfComboBox.Items.AddRange(tmpfCaptions);
-        }
-
-        /// <summary>
-        /// Drops what the printer sent that nobody read.
-        /// </summary>
-        public static void ClearReadBuffer(BasePrinter tmpfPrinter)
-        {
-            tmpfPrinter.ReadOldData();
         }
     }
 }

@@ -598,9 +598,9 @@ namespace BRITETO.Printer
             // The texts of ResourceMine.
             SCmn_ResourceMine_SettingsSuccess = "Settings saved successfully";
             SCmn_ResourceMine_SavingSettingOK = "Settings saved";
-            SCmn_ResourceMine_SetOKRestaring = "Setting; the printer restarts when the setting succeeds";
+            SCmn_ResourceMine_SetOKRestarting = "Setting; the printer restarts when the setting succeeds";
             SCmn_ResourceMine_SettingsFailure = "Saving the settings failed!";
-            SCmn_ResourceMine_WaitForRestaring = "Restarting the printer... please wait";
+            SCmn_ResourceMine_WaitForRestarting = "Restarting the printer... please wait";
             SCmn_ResourceMine_ComTitle = "Serial port";
             SCmn_ResourceMine_BtTitle = "Bluetooth";
             SCmn_ResourceMine_allFile = "All files (*.*)";
@@ -919,9 +919,9 @@ namespace BRITETO.Printer
             // The texts of ResourceMine.
             SCmn_ResourceMine_SettingsSuccess = "Configuración guardada correctamente";
             SCmn_ResourceMine_SavingSettingOK = "Configuración guardada";
-            SCmn_ResourceMine_SetOKRestaring = "Configurando; la impresora se reinicia cuando la configuración tenga éxito";
+            SCmn_ResourceMine_SetOKRestarting = "Configurando; la impresora se reinicia cuando la configuración tenga éxito";
             SCmn_ResourceMine_SettingsFailure = "¡No se pudo guardar la configuración!";
-            SCmn_ResourceMine_WaitForRestaring = "Reiniciando la impresora... espere";
+            SCmn_ResourceMine_WaitForRestarting = "Reiniciando la impresora... espere";
             SCmn_ResourceMine_ComTitle = "Puerto serie";
             SCmn_ResourceMine_BtTitle = "Bluetooth";
             SCmn_ResourceMine_allFile = "Todos los archivos (*.*)";

@@ -49,8 +49,8 @@ namespace BRITETO.Printer
         #region 检查参数,日志记录等
 
         /// <summary>
-        /// This is the only private field shown, and it starts empty. Any check against it sees ""
-        /// until something in this class assigns it.
+        /// It starts empty, so any check against it sees "" until something in this class assigns
+        /// it.
         /// </summary>
         private static string _MY_CurCulture = "";
         #endregion
@@ -64,11 +64,11 @@ namespace BRITETO.Printer
         //  设置保存成功
         public static string SCmn_ResourceMine_SavingSettingOK = "";
         //  正在设置，设置成功后将重新起动打印机 
-        public static string SCmn_ResourceMine_SetOKRestaring = "";
+        public static string SCmn_ResourceMine_SetOKRestarting = "";
         //  保存设置失败!
         public static string SCmn_ResourceMine_SettingsFailure = "";
         //  正在重新起动打印机..请稍等
-        public static string SCmn_ResourceMine_WaitForRestaring = "";
+        public static string SCmn_ResourceMine_WaitForRestarting = "";
         //  无效的IP地址！
         public static string SCmn_ResourceMine_InvalidIP = "";
         //  无效的子网掩码！
@@ -80,7 +80,7 @@ namespace BRITETO.Printer
         // 正在恢复出厂设置 
         public static string SCmn_ResourceMine_RestoreFactorySetting = "";
         //   恢复出厂设置成功,正在重新起动打印机..
-        public static string SCmn_ResourceMine_RestoreOKRestaring = "";
+        public static string SCmn_ResourceMine_RestoreOKRestarting = "";
         //  串口
         public static string SCmn_ResourceMine_ComTitle = "";
         //  蓝牙

@@ -30,7 +30,7 @@ namespace BRITETO.Printer
         /// <summary>
         /// The getval command of the name, as the printer takes it.
         /// </summary>
-        public String MY_Get_sWOfGetval_String(String tmpfName)
+        public String GetValCommand(String tmpfName)
         {
             return Encoding.ASCII.GetString(Command_Key.GetHead("getval \"" + tmpfName + "\""));
         }
@@ -50,7 +50,7 @@ namespace BRITETO.Printer
         /// </summary>
         public String GetVal(String tmpfName)
         {
-            byte[] tmpCmd = Encoding.ASCII.GetBytes(MY_Get_sWOfGetval_String(tmpfName));
+            byte[] tmpCmd = Encoding.ASCII.GetBytes(GetValCommand(tmpfName));
             byte[] tmpAnswer = new byte[256];
             int tmpLen;
 

@@ -264,8 +264,7 @@ namespace BRITETO.Printer
         {
             // The style field decides which BRITETO list is handed out: the long factory list or
             // the shorter default list. Its initial value selects the default list. Only the
-            // AfterSales case in SupportPrinterList switches it to the factory list in the shown
-            // code.
+            // AfterSales case in SupportPrinterList switches it to the factory list.
             if (GlobalConstVar.CV_BRITETOSupportPrinterList_Style__01_DalnerixFactory == BRITETOSupportPrinterList_Style_Type)
                 return BRITETOSupportPrinterList_DalnerixFactory;
             else

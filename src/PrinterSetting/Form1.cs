@@ -578,11 +578,11 @@ namespace BRITETO.PrinterSetting
                 }
                 if (M_ToGet_SignalLightFlashingTime)
                 {
-                    TheStr = pg.MY_Get_sWOfGetval_String(PrinterGDS.PARA_glint_delay_times);
+                    TheStr = pg.GetValCommand(PrinterGDS.PARA_glint_delay_times);
                     // The length passed is the char count. It equals the byte count because ASCII
                     // encoding gives one byte per char.
                     printer.WriteData(Encoding.GetEncoding("ASCII").GetBytes(TheStr), TheStr.Length);
-                    GlobalCmnVar.DoSleep(GlobalConstVar.CWaitTimeBeforeRead02);
+                    System.Threading.Thread.Sleep(GlobalConstVar.CWaitTimeBeforeRead02);
 
                     byte[] RCmd = new byte[2];
                     gRsByte_Len = printer.ReadData(ref RCmd);

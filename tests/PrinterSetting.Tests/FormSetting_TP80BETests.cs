@@ -156,22 +156,22 @@ namespace BRITETO.Tests
         /// asks for it, tells its tip, and a new window reads it all back.
         /// </summary>
         [Theory]
-        [InlineData("TP80K", "2.0.30", "BRITETO", CV_PlainShown, CV_PlainKeys + ";0126=-;010D=-;reset=0", "SetOKRestaring")]
-        [InlineData("TP80NB-M", "2.0.27", "BRITETO", "checkBox1=1;radioButton1=1;radioButton4=1;cmbCodepage=PC850(Multilingual)", "010D=01 00 00 00;010E=01 00 00 00;0126=02;0124=-", "SetOKRestaring")]
-        [InlineData("TP80K-L", "2.0.30", "BRITETO", "radioButton18=1", "010F=01", "SetOKRestaring")]
-        [InlineData("TP80N-H", "2.0.30", "BRITETO", "BuzzerB_chkBuzzerBuzzerState_checkBox2=1;BuzzerB_cmbBuzzerType=Continuous beep;BuzzerB_txtBeepingTime=300", "0113=01 01 2C 01", "SetOKRestaring")]
+        [InlineData("TP80K", "2.0.30", "BRITETO", CV_PlainShown, CV_PlainKeys + ";0126=-;010D=-;reset=0", "SetOKRestarting")]
+        [InlineData("TP80NB-M", "2.0.27", "BRITETO", "checkBox1=1;radioButton1=1;radioButton4=1;cmbCodepage=PC850(Multilingual)", "010D=01 00 00 00;010E=01 00 00 00;0126=02;0124=-", "SetOKRestarting")]
+        [InlineData("TP80K-L", "2.0.30", "BRITETO", "radioButton18=1", "010F=01", "SetOKRestarting")]
+        [InlineData("TP80N-H", "2.0.30", "BRITETO", "BuzzerB_chkBuzzerBuzzerState_checkBox2=1;BuzzerB_cmbBuzzerType=Continuous beep;BuzzerB_txtBeepingTime=300", "0113=01 01 2C 01", "SetOKRestarting")]
         [InlineData("TP80NC-H", "2.0.30", "BRITETO", "BuzzerC_chkBuzzerOutBuzzerState=1;BuzzerC_cmbBuzzerOutBuzzerType=Cashbox port 2 external buzzer;BuzzerC_txtBuzzerInBuzzerBeepTimes=2;"
-            + "BuzzerC_txtBuzzerInBuzzerBeepingTime=3;BuzzerC_txtBuzzerInBuzzerTimeForStopBeeping=4;BuzzerC_txtBuzzerOutBuzzerBeepingTime=1000", "0113=03 02 03 04;0114=00 00 E8 03", "SetOKRestaring")]
-        [InlineData("TP80N-L", "2.0.30", "BRITETO", "chkBuzzerOutBuzzerState=1;txtBuzzerOutBuzzerBeepTimes=6", "0114=01 06 00 00", "SetOKRestaring")]
+            + "BuzzerC_txtBuzzerInBuzzerBeepingTime=3;BuzzerC_txtBuzzerInBuzzerTimeForStopBeeping=4;BuzzerC_txtBuzzerOutBuzzerBeepingTime=1000", "0113=03 02 03 04;0114=00 00 E8 03", "SetOKRestarting")]
+        [InlineData("TP80N-L", "2.0.30", "BRITETO", "chkBuzzerOutBuzzerState=1;txtBuzzerOutBuzzerBeepTimes=6", "0114=01 06 00 00", "SetOKRestarting")]
         [InlineData("TP80BE", "2.0.30", "BRITETO", "cbxSetEps=On;comboBox4=Enable", "0120=01;decode=enable;0117=-;0109=-", "SavingSettingOK")]
         [InlineData("TP80BE", "2.0.30", "BRITETO", "comboBox4=Disable", "decode=disable", "SavingSettingOK")]
         [InlineData("TP80BL", "2.0.30", "BRITETO", "txtAdThreshold=1234", "00E2=D2 04 00 00", "SettingsSuccess")]
-        [InlineData("POS80K", "2.0.30", "BRITETO", "txtAdThreshold=1234", "00E5=D2 04 00 00", "SetOKRestaring")]
-        [InlineData("TP806L", "2.0.30", "BRITETO", "txtAdThreshold=1234", "ad=1234;save=2", "SetOKRestaring")]
-        [InlineData("TP80N-PS", "2.0.30", "AfterSales", "comboBox5=External device networking", "0122=01", "SetOKRestaring")]
-        [InlineData("TL31", "2.0.30", "AfterSales", "comboBox8=TSPL", "0:0121=04", "SetOKRestaring")]
-        [InlineData("TP80R", "2.0.30", "AfterSales", "comboBox8=XML", "0:0121=08", "SetOKRestaring")]
-        [InlineData("TP80V", "2.0.30", "BRITETO", "", "reset=1", "SetOKRestaring")]
+        [InlineData("POS80K", "2.0.30", "BRITETO", "txtAdThreshold=1234", "00E5=D2 04 00 00", "SetOKRestarting")]
+        [InlineData("TP806L", "2.0.30", "BRITETO", "txtAdThreshold=1234", "ad=1234;save=2", "SetOKRestarting")]
+        [InlineData("TP80N-PS", "2.0.30", "AfterSales", "comboBox5=External device networking", "0122=01", "SetOKRestarting")]
+        [InlineData("TL31", "2.0.30", "AfterSales", "comboBox8=TSPL", "0:0121=04", "SetOKRestarting")]
+        [InlineData("TP80R", "2.0.30", "AfterSales", "comboBox8=XML", "0:0121=08", "SetOKRestarting")]
+        [InlineData("TP80V", "2.0.30", "BRITETO", "", "reset=1", "SetOKRestarting")]
         public void OkWritesTheShownParametersSavesAndANewReadShowsThem(String tmpfModel, String tmpfVersion, String tmpfCompany, String tmpfShown, String tmpfState, String tmpfTip)
         {
             M_Env.StandIn.Version = tmpfVersion;

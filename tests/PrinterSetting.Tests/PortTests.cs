@@ -104,8 +104,8 @@ namespace BRITETO.Tests
             M_Env.StandIn.Version = "2.0.26";
             Assert.True(M_Printer.MoreVersionESC("2.0.26"));
             Assert.False(M_Printer.MoreVersionESC("2.0.27"));
-            Assert.True(M_Printer.CheckVersionESC("2.00.00"));
-            Assert.False(M_Printer.CheckVersionESC("10.0"));
+            Assert.True(M_Printer.MoreVersionESC("2.00.00"));
+            Assert.False(M_Printer.MoreVersionESC("10.0"));
             Assert.False(M_Printer.IsPortOpen);
         }
 

@@ -195,7 +195,7 @@ namespace BRITETO.Tests
             Assert.Equal(tmpPackets, Ctl<ProgressBar>("pbDownload").Maximum);
             Assert.Equal(tmpPackets, Ctl<ProgressBar>("pbDownload").Value);
             Assert.Equal("Progress: " + tmpPackets + "/" + tmpPackets, Ctl<Label>("lblStatus").Text);
-            Assert.Equal(new[] { ResourceMine.downloadSuccess + (tmpfModel == "TP808" ? ResourceMine.WaitForRestaring : tmpfModel == "TP809" ? "" : ResourceMine.Prompt_RestartPrinter) }, M_Env.Messages);
+            Assert.Equal(new[] { ResourceMine.downloadSuccess + (tmpfModel == "TP808" ? ResourceMine.WaitForRestarting : tmpfModel == "TP809" ? "" : ResourceMine.Prompt_RestartPrinter) }, M_Env.Messages);
             AssertButtonsBack();
         }
 

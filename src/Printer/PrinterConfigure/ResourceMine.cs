@@ -10,9 +10,9 @@ namespace BRITETO.Printer.PrinterConfigure
     {
         public static String SettingsSuccess { get { return GlobalLangVar.SCmn_ResourceMine_SettingsSuccess; } }
         public static String SavingSettingOK { get { return GlobalLangVar.SCmn_ResourceMine_SavingSettingOK; } }
-        public static String SetOKRestaring { get { return GlobalLangVar.SCmn_ResourceMine_SetOKRestaring; } }
+        public static String SetOKRestarting { get { return GlobalLangVar.SCmn_ResourceMine_SetOKRestarting; } }
         public static String SettingsFailure { get { return GlobalLangVar.SCmn_ResourceMine_SettingsFailure; } }
-        public static String WaitForRestaring { get { return GlobalLangVar.SCmn_ResourceMine_WaitForRestaring; } }
+        public static String WaitForRestarting { get { return GlobalLangVar.SCmn_ResourceMine_WaitForRestarting; } }
         public static String ComTitle { get { return GlobalLangVar.SCmn_ResourceMine_ComTitle; } }
         public static String BtTitle { get { return GlobalLangVar.SCmn_ResourceMine_BtTitle; } }
         public static String allFile { get { return GlobalLangVar.SCmn_ResourceMine_allFile; } }

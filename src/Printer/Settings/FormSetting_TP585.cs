@@ -533,7 +533,7 @@ namespace BRITETO.Printer.Settings
             bool sbTabpUserParaComm_Visible = this.Get_tabpUserParaComm_Visible();
             string sTemp = "";
 
-            this.Text = GlobalDalnerixVar.TrimPreLangStrFromTitle1(this.Text);
+            this.Text = GlobalDalnerixVar.TrimPreLangStrFromTitle(this.Text);
             this.btnViewNoteInfo.Text = GlobalLangVar.SLang_Pos_00010035_11;
             this.btnGet.Text = GlobalLangVar.SLang_All_00210102_11;
             this.btnOK.Text = GlobalLangVar.SLang_All_00210102_16;
@@ -816,7 +816,7 @@ namespace BRITETO.Printer.Settings
 
             // This firmware check decides whether the font row exists and whether PARA_Font_Set is
             // read and saved.
-            isSetFont = printer.CheckVersionESC("2.00.00");
+            isSetFont = printer.MoreVersionESC("2.00.00");
 
             this.Init1();
 

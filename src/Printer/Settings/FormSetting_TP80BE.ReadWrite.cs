@@ -565,7 +565,7 @@ namespace BRITETO.Printer.Settings
                         // The pause and buffer clear come before the save command, so that the
                         // reply read afterwards belongs to the save and not to earlier writes.
                         System.Threading.Thread.Sleep(GlobalConstVar.CWaitTimeBeforeRead02);
-                        GlobalDalnerixVar.ClearReadBuffer(printer);
+                        printer.ReadOldData();
                         P_GDS.DoActive(PrinterGDS.DO_save_param_zone);
                         if (isDevReturnInfoBeforCheckSetting)
                         {
@@ -617,7 +617,7 @@ namespace BRITETO.Printer.Settings
                 }
                 else
                 {
-                    tmp_SettingErrMsg = ResourceMine.SetOKRestaring;
+                    tmp_SettingErrMsg = ResourceMine.SetOKRestarting;
                     SetTip1(tmp_SettingErrMsg);
                     tmpbool_IsTip = true;
                     tmpLogStr = tmpLogStr + tmp_SettingErrMsg + " ";

@@ -236,7 +236,7 @@ namespace BRITETO.Printer.Settings
 
             kdw8l = GlobalConst.IsFactory == true ? (byte)0 : (byte)1;
 
-            isNewCutterMode = printer.CheckVersionESC("2.0.28");
+            isNewCutterMode = printer.MoreVersionESC("2.0.28");
 
             this.Init1(tmpfPrinter.ModelName);
             this.InitLanguage_SetShow(tmpfPrinter.ModelName);

@@ -511,7 +511,7 @@ namespace BRITETO.Printer.Settings
         {
             try
             {
-                this.lblStatus.Text = e.StringHelper();
+                this.lblStatus.Text = e.GetStatusText();
                 this.lblStatus.Refresh();
                 if (e.EventType == DownloadNoticeEventType.WhatWeShouldDo)//process the progress bar
                 {
@@ -603,7 +603,7 @@ namespace BRITETO.Printer.Settings
                         pbDownload.Value = pbDownload.Maximum;
                     }
                     if (GlobalConst.FTN_DFUUpdateCompletedMsgWaitRestart.Contains(printer.ModelName))
-                        MessageBox.Show(ok ? ResourceMine.downloadSuccess + ResourceMine.WaitForRestaring : ResourceMine.fontDownloadFailureAndRestartPrinter + (e is DownloadNoticeEventArgs ? ResourceMine.errorCause + ((DownloadNoticeEventArgs)e).ErrorMessage : ""));
+                        MessageBox.Show(ok ? ResourceMine.downloadSuccess + ResourceMine.WaitForRestarting : ResourceMine.fontDownloadFailureAndRestartPrinter + (e is DownloadNoticeEventArgs ? ResourceMine.errorCause + ((DownloadNoticeEventArgs)e).ErrorMessage : ""));
                     else if (GlobalConst.FTN_DFUUpdateCompletedMsgNoRestart.Contains(printer.ModelName))
                         MessageBox.Show(ok ? ResourceMine.downloadSuccess : ResourceMine.fontDownloadFailureAndRestartPrinter + (e is DownloadNoticeEventArgs ? ResourceMine.errorCause + ((DownloadNoticeEventArgs)e).ErrorMessage : ""));
                     else
