@@ -463,13 +463,11 @@ namespace BRITETO.Printer
             //23-50【打印机类型下拉框】
             SLang_All_00230619_02 = "Remaining prints"; 
 
-            // These two printer status texts have no numbered section comment, unlike the entries
-            // around them.
+            // Printer status texts.
             SLang_All_00230710_01 = "Printer busy";
             SLang_All_00230710_02 = "Print stop positioning"; 
  
-            // Black label and stop position texts; each one fills its own field, so reordering
-            // these lines changes nothing.
+            // Black label and stop position texts.
             SLang_All_00230808_01 = "Open black label";
             SLang_All_00230808_02 = "Print start position";
             SLang_All_00230808_03 = "Knife stop position";
@@ -545,7 +543,7 @@ namespace BRITETO.Printer
             SLang_All_00231220_02 = "High speed printing mode";
             SLang_All_00231220_03 = "High quality printing mode";
  
-            // Print width, standby time and DNS error texts; they have no section comment.
+            // Print width, standby time and DNS error texts.
             SLang_All_00240102_01 = "Print Width";
             SLang_All_00240102_02 = "Standby Time";
             SLang_All_00240123_01 = "Invalid DNS";
@@ -581,8 +579,7 @@ namespace BRITETO.Printer
             SLang_All_00240412_05 = "Set";
             SLang_All_00240412_06 = "Cancel";
 
-            // SLang_All_00240508_02 repeats the text of SLang_All_00230526_01; each field is set
-            // on its own line, so editing one leaves the other unchanged.
+            // SLang_All_00240508_02 repeats the text of SLang_All_00230526_01.
             SLang_All_00240508_01 = "Missing paper and reprinting";
             SLang_All_00240508_02 = "Please select UTF-8 mode";
 
@@ -620,7 +617,6 @@ namespace BRITETO.Printer
             SLang_Pos_00010003_11 = "not supported";
 
             // FormSetting_TP585 texts.
-            SLang_All_00010002_11 = ": ";
             SLang_All_00010021_11 = "{0} must be a number from {1} to {2}.";
             SLang_All_00010023_11 = "Not available";
             SLang_All_00010024_11 = "Available";
@@ -909,9 +905,8 @@ namespace BRITETO.Printer
             SLang_Pos_00010079_12 = "IP地址";
             //10-84【+100082】
             SLang_Pos_00010082_11 = "MAC地址：";
-            // Colonless form of the MAC address label. SLang_Pos_00010083_11 below is the last
-            // field this method sets. Fields set only by the English method, such as the IP format
-            // messages, keep whatever they held before this call.
+            // Colonless form of the MAC address label. Fields set only by the English method, such
+            // as the IP format messages, keep whatever they held before this call.
             SLang_Pos_00010082_12 = "MAC地址";
             //10-85【+100083】多链接功能
             SLang_Pos_00010083_11 = "多链接功能";
@@ -946,7 +941,6 @@ namespace BRITETO.Printer
             SLang_All_00240513_07 = "Pasos de la cuchilla de medio corte";
 
             // FormSetting_TP585 texts.
-            SLang_All_00010002_11 = ": ";
             SLang_All_00010021_11 = "{0} debe ser un número de {1} a {2}.";
             SLang_All_00010023_11 = "No disponible";
             SLang_All_00010024_11 = "Disponible";

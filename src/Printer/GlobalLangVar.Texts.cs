@@ -20,10 +20,6 @@ namespace BRITETO.Printer
         public static string SLang_Handshaking_CTS = "RTS_CTS";
         public static string SLang_Handshaking_XOFF = "XON_XOFF";
         public static string SLang_Handshaking_RTS = "MODE_RTS";
-        /// <summary>
-        /// The "_2" suffix is what keeps this name distinct from SLang_Handshaking_CTS above, since
-        /// both sit in the same static scope. The two fields hold different default texts.
-        /// </summary>
         public static string SLang_Handshaking_CTS_2 = "MODE_CTS";
         public static string SLang_Handshaking_RTS_CTS = "MODE_RTS_CTS";
         /// <summary>
@@ -101,11 +97,6 @@ namespace BRITETO.Printer
         #endregion
 
         #region DBInitial 
-        /// <summary>
-        /// The field names follow a fixed numeric pattern. A field renamed or removed here stops
-        /// compiling in every form that references it. Add new fields instead of reusing a name for
-        /// a different caption.
-        /// </summary>
         public static string SLang_Pos_00020001_11 = "";
         public static string SLang_Pos_00020002_11 = "";
         public static string SLang_Pos_00020003_11 = "";
@@ -139,17 +130,9 @@ namespace BRITETO.Printer
 
         #region frmPOS00001 局域网设置
 
-        /// <summary>
-        /// The "_11" and "_12" pairs are separate fields with no link between them. Assigning one
-        /// leaves the other unchanged.
-        /// </summary>
         public static string SLang_Pos_00010001_11 = "";
         public static string SLang_Pos_00010001_12 = "";
 
-        /// <summary>
-        /// The UTF8, WifiEthernet, Sn and model fields break the SLang_ prefix pattern. Anything
-        /// that finds fields by prefix would miss them, so reference them by name.
-        /// </summary>
         public static string UTF8_Pos_00010001_11 = "";
 
         public static string WifiEthernet_Pos_00010001_11 = "";
@@ -336,11 +319,6 @@ namespace BRITETO.Printer
 
         #region frmPOS00002 共有lang
 
-        /// <summary>
-        /// The SLang_All_ group uses the same empty-start rule. The number gaps in these names (for
-        /// example, 00010015 to 00010018) do not matter to the compiler. Declaration order has no
-        /// effect either, because each initializer is an independent literal.
-        /// </summary>
         public static string SLang_All_00010001_11 = "";
 
         public static string SLang_All_00010002_11 = "";
@@ -394,10 +372,6 @@ namespace BRITETO.Printer
         public static string SLang_All_00010025_11 = "";
 
 
-        /// <summary>
-        /// Suffixes here skip from _16 to _21 and from _24 to _31. The suffix is only part of the
-        /// name, not an index, so no loop or array can walk these fields.
-        /// </summary>
         public static string SLang_All_00010026_11 = "";
         public static string SLang_All_00010026_12 = "";
         public static string SLang_All_00010026_13 = "";
@@ -683,10 +657,6 @@ namespace BRITETO.Printer
         public static string SLang_All_00210089_31 = "";
         public static string SLang_All_00210089_32 = "";
         public static string SLang_All_00210089_33 = "";
-        /// <summary>
-        /// The _98 and _99 fields are ordinary strings that start empty like their neighbours.
-        /// Nothing in this class gives them a special role.
-        /// </summary>
         public static string SLang_All_00210089_98 = "";
         public static string SLang_All_00210089_99 = "";
 
@@ -1485,10 +1455,6 @@ namespace BRITETO.Printer
         public static string SLang_All_00230411_03 = "";
         public static string SLang_All_00230411_04 = "";
         public static string SLang_All_00230411_05 = "";
-        /// <summary>
-        /// The _15 field is declared between _05 and _06. This is harmless, because static field
-        /// initializers here are constant literals with no dependency on each other.
-        /// </summary>
         public static string SLang_All_00230411_15 = "";
         public static string SLang_All_00230411_06 = "";
         public static string SLang_All_00230411_07 = "";
@@ -1624,11 +1590,6 @@ namespace BRITETO.Printer
         /// reading them sees "" and false.
         /// </summary>
         public static string LangDllFile = "";
-        /// <summary>
-        /// The flag is a plain static bool with no synchronisation. If it is set from a thread
-        /// other than the UI thread, readers on the UI thread are not guaranteed an ordered view of
-        /// the text fields assigned before it.
-        /// </summary>
         public static bool LangDllHLoadIs = false;
 
         #endregion
