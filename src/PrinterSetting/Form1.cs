@@ -16,9 +16,9 @@ namespace BRITETO.PrinterSetting
         private bool i_ArabicCommand;
         private Command_Key m_KeyCommand;
         private byte[] dipByte;
-        private byte[] d1;
+        private byte[] m_CodePageCmd;
         private bool TP80CC_ParameterSetting;
-        private bool TakePaper_OK = false, GetTakePaper = false;
+        private bool M_CanSetFetchSns = false, M_CanGetFetchSns = false;
 
         private Dictionary<string, string> M_DictCharacterFont = new Dictionary<string, string>();
 
@@ -46,27 +46,22 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void SetShow_FormWidthOrOther()
         {
-            int Width_AllCtl = 0;
-            int TheY = 0, FstY_ParaA = 0, FstY_ParaB = 0, TheH_ParaA = 0, TheH_ParaB = 0;
+            int TheY = 0, TheH_ParaA = 0, TheH_ParaB = 0;
 
             if (GlobalUtilityVar.GIsDebug == false)
             {
                 // Outside debug, the form width leaves the same margin right of tabcA as left of
                 // it.
-                Width_AllCtl = tabcA.Left * 2 + tabcA.Width;
-                this.Width = Width_AllCtl;
+                this.Width = tabcA.Left * 2 + tabcA.Width;
             }
 
             M_ObjUltBritetoParaManage_pnlUserParaA.LtBritetoPara_DoCtlVisible(grpAutoFeedLabel.Top, ref TheH_ParaA);
             M_ObjUltBritetoParaManage_pnlUserParaB.LtBritetoPara_DoCtlVisible(txtlbl_CharacterFont.Top, ref TheH_ParaB);
 
-            FstY_ParaA = TheH_ParaA;
-            FstY_ParaB = TheH_ParaB;
-
-            TheY = FstY_ParaA;
-            if (FstY_ParaB > TheY)
+            TheY = TheH_ParaA;
+            if (TheH_ParaB > TheY)
             {
-                TheY = FstY_ParaB;
+                TheY = TheH_ParaB;
             }
             // Example: pages of 200 and 150 give 200 plus the tab title height.
             TheY += GlobalConstVar.C_Pagec_TabTitleHeight;
@@ -81,7 +76,7 @@ namespace BRITETO.PrinterSetting
 
         public void InitLanguage()
         {
-            bool ToReadOnly = false;
+            bool ToEnable = false;
             string TheStr = "";
             Obj_Ult_BritetoPara TheObj_Ult_BritetoPara = null;
 
@@ -271,39 +266,37 @@ namespace BRITETO.PrinterSetting
             }
 
             lblSignalLightFlashingTime.Text = GlobalLangVar.SLang_Pos_00010001_12;
-            TheStr = "";
-            TheStr += GlobalLangVar.SLang_Pos_00010005_11;
+            TheStr = GlobalLangVar.SLang_Pos_00010005_11;
             if (GlobalUtilityVar.GIsDebug || GlobalUtilityVar.GSwitchProgrammer)
             {
                 TheStr = TheStr + GlobalLangVar.SLang_Pos_00010001_12 + GlobalLangVar.SLang_All_00010002_11;
             }
 
             // Get and Set are always assigned together for this item, so either flag decides.
-            // ToReadOnly here holds the Enabled value.
             if (M_ToGet_SignalLightFlashingTime || M_ToSet_SignalLightFlashingTime)
             {
                 TheStr += GlobalLangVar.SLang_Pos_00010004_11;
                 lblSignalLightFlashingTime_Tip1.Text = TheStr;
-                ToReadOnly = true;
-                lblSignalLightFlashingTime_Tip1.Enabled = ToReadOnly;
-                lblSignalLightFlashingTime.Enabled = ToReadOnly;
-                cmbSignalLightFlashingTime.Enabled = ToReadOnly;
-                ToReadOnly = false;
+                ToEnable = true;
+                lblSignalLightFlashingTime_Tip1.Enabled = ToEnable;
+                lblSignalLightFlashingTime.Enabled = ToEnable;
+                cmbSignalLightFlashingTime.Enabled = ToEnable;
+                ToEnable = false;
             }
             else
             {
                 TheStr += GlobalLangVar.SLang_Pos_00010003_11;
                 lblSignalLightFlashingTime_Tip1.Text = TheStr;
-                ToReadOnly = false;
-                lblSignalLightFlashingTime_Tip1.Enabled = ToReadOnly;
-                lblSignalLightFlashingTime.Enabled = ToReadOnly;
-                cmbSignalLightFlashingTime.Enabled = ToReadOnly;
-                ToReadOnly = false;
+                ToEnable = false;
+                lblSignalLightFlashingTime_Tip1.Enabled = ToEnable;
+                lblSignalLightFlashingTime.Enabled = ToEnable;
+                cmbSignalLightFlashingTime.Enabled = ToEnable;
+                ToEnable = false;
             }
 
             cmbSignalLightFlashingTime.Items.Clear();
-            // Adds 61 items, "0" to "60". R1 selects one by text, and btnWrite sends the selected
-            // text.
+            // Adds 61 items, "0" to "60". ReadParameters selects one by text, and btnWrite sends
+            // the selected text.
             for (int i = 0; i <= 60; i++)
             {
                 cmbSignalLightFlashingTime.Items.Add(i.ToString());
@@ -394,25 +387,17 @@ namespace BRITETO.PrinterSetting
             }
         }
 
-        public bool IsInDesighMode()
+        public bool IsInDesignMode()
         {
-            bool TheResult = true;
-
-            if (this.DesignMode == false)
-            {
-                TheResult = false;
-            }
-
-            return TheResult;
+            return this.DesignMode;
         }
 
-        private byte m_ModelType = 1;
-        byte[] b1 = { 0x1d, 0x28, 0x45, 0x3, 0, 0x1, 0x49, 0x4E };
-        byte[] b2 = { 0x1d, 0x28, 0x45, 0x4, 0, 0x5, 0, 0, 0 };
-        byte[] b21 = { 0x1d, 0x28, 0x45, 0x4, 0, 0x5, 0x0A, 0, 0 };
-        byte[] b3 = { 0x1d, 0x28, 0x45, 0x02, 0, 6, 0x15 };
-        byte[] b4 = { 0x1d, 0x28, 0x45, 0x4, 0x00, 0x2, 0x4f, 0x55, 0x54 };
-        byte[] bR = { 0, 0, 0, 0, 0, 0, 0 };
+        private byte m_KeyArea = 1;
+        byte[] m_CmdEnterSetting = { 0x1d, 0x28, 0x45, 0x3, 0, 0x1, 0x49, 0x4E };
+        byte[] m_CmdSetArabicPrintMode = { 0x1d, 0x28, 0x45, 0x4, 0, 0x5, 0, 0, 0 };
+        byte[] m_CmdSetTakePaper = { 0x1d, 0x28, 0x45, 0x4, 0, 0x5, 0x0A, 0, 0 };
+        byte[] m_CmdLeaveSetting = { 0x1d, 0x28, 0x45, 0x4, 0x00, 0x2, 0x4f, 0x55, 0x54 };
+        byte[] m_Answer = { 0, 0, 0, 0, 0, 0, 0 };
         /// <summary>
         /// Bit masks are indexed from the most significant bit: pos 0 is 0x80 and pos 7 is 0x01. So
         /// SetBit(ref x, 7, ...) touches the lowest bit.
@@ -428,20 +413,20 @@ namespace BRITETO.PrinterSetting
 
             m_KeyCommand = new Command_Key(pr);
             // 0 in factory mode, 1 otherwise. This value is passed to the half-cut get and set.
-            m_ModelType = (byte)(GlobalConst.IsFactory ? 0 : 1);
+            m_KeyArea = (byte)(GlobalConst.IsFactory ? 0 : 1);
             i_ArabicCommand = GlobalConst.KeyCMD.Contains("," + printer.ModelName + ",");
 
             // Both version checks are made only for TP80TakePaperUseGDS models. For other models
             // they stay false and are not consulted.
             if (GlobalConst.TP80TakePaperUseGDS.Contains("," + printer.ModelName + ","))
             {
-                TakePaper_OK = printer.MoreVersionESC("2.0.26");
-                GetTakePaper = printer.MoreVersionESC("2.0.27");
+                M_CanSetFetchSns = printer.MoreVersionESC("2.0.26");
+                M_CanGetFetchSns = printer.MoreVersionESC("2.0.27");
             }
             // The setup reads printer.ModelName and device permissions, so it is skipped in design
             // mode. The order matters because InitLanguage fills what SetShow_FormWidthOrOther
             // measures.
-            if (!IsInDesighMode())
+            if (!IsInDesignMode())
             {
                 this.Init1();
 
@@ -452,8 +437,8 @@ namespace BRITETO.PrinterSetting
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // gpbLorvitec.Enabled also gates the code-page read in R1 and the code-page write in
-            // btnWrite, so it must be set before R1 runs.
+            // gpbLorvitec.Enabled also gates the code-page read in ReadParameters and the code-page
+            // write in btnWrite, so it must be set before ReadParameters runs.
             groupBox3.Enabled = TP80CC_ParameterSetting;
             gpbLorvitec.Enabled = !GlobalConst.TPSettingNoCrean.Contains("," + printer.ModelName + ",");
 
@@ -466,7 +451,7 @@ namespace BRITETO.PrinterSetting
                 label1.Visible = comboBox2.Visible = false;
             }
 
-            R1();
+            ReadParameters();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -474,13 +459,13 @@ namespace BRITETO.PrinterSetting
             this.Close();
         }
 
-        private void R1()
+        private void ReadParameters()
         {
             byte[] data, TheData;
             // The port is opened only if it was closed on entry, and finally closes it only in
             // that case. A port the caller already opened stays open.
             bool isOpen = printer.IsPortOpen;
-            String Value_CharacterFont = "", TheStr = "";
+            String TheStr = "";
             int gRsByte_Len = 0;
 
             try
@@ -546,7 +531,7 @@ namespace BRITETO.PrinterSetting
                     {
                         // The read depends on the 2.0.27 check made in the constructor. When that
                         // check fails, radioButton6 is shown without asking the device.
-                        if (!GetTakePaper)
+                        if (!M_CanGetFetchSns)
                             radioButton6.Checked = true;
                         else
                         {
@@ -563,10 +548,10 @@ namespace BRITETO.PrinterSetting
                         System.Threading.Thread.Sleep(30);
                         TheData = new byte[7];
                         printer.ReadData(ref TheData);
-                        // 48 is '0' and shows radioButton5. Every other byte, including an
+                        // 0x30 is '0' and shows radioButton5. Every other byte, including an
                         // unexpected one, shows radioButton6, the button btnWrite sends as 1 or
                         // "enable".
-                        if (TheData[5] == 48)
+                        if (TheData[5] == 0x30)
                         {
                             radioButton5.Checked = true;
                         }
@@ -584,14 +569,13 @@ namespace BRITETO.PrinterSetting
                     printer.WriteData(Encoding.GetEncoding("ASCII").GetBytes(TheStr), TheStr.Length);
                     System.Threading.Thread.Sleep(GlobalConstVar.CWaitTimeBeforeRead02);
 
-                    byte[] RCmd = new byte[2];
-                    gRsByte_Len = printer.ReadData(ref RCmd);
+                    byte[] TheAnswer = new byte[2];
+                    gRsByte_Len = printer.ReadData(ref TheAnswer);
                     // Only a two-byte reply whose second byte is 0 is accepted. The first byte is
                     // the value, shown as one of the 0..60 items.
-                    if ((gRsByte_Len == 2) && (RCmd[1] == 0))
+                    if ((gRsByte_Len == 2) && (TheAnswer[1] == 0))
                     {
-                        Value_CharacterFont = RCmd[0].ToString();
-                        cmbSignalLightFlashingTime.Text = Value_CharacterFont;
+                        cmbSignalLightFlashingTime.Text = TheAnswer[0].ToString();
                     }
                 }
 
@@ -599,37 +583,37 @@ namespace BRITETO.PrinterSetting
                 {
                     if (GlobalConst.FormConfigurationPrinting_TP809.Contains("," + this.printer.ModelName + ","))
                     {
-                        byte[] set = { 0x1B, 0x1C, 0x26, (byte)' ', 0x56, 0X31, (byte)' ', 0X67, 0X65, 0X74, 0X76, 0X61, 0X6C, (byte)' ', 0X22, 0X64, 0X65, 0X63, 0X6F, 0X64, 0X65, 0X22, 0X0d, 0x0a};
-                        printer.WriteData(set, set.Length);
+                        byte[] getCmd = { 0x1B, 0x1C, 0x26, (byte)' ', 0x56, 0X31, (byte)' ', 0X67, 0X65, 0X74, 0X76, 0X61, 0X6C, (byte)' ', 0X22, 0X64, 0X65, 0X63, 0X6F, 0X64, 0X65, 0X22, 0X0d, 0x0a};
+                        printer.WriteData(getCmd, getCmd.Length);
                         System.Threading.Thread.Sleep(30);
-                        byte[] RD = new byte[2];
-                        printer.ReadData(ref RD);
+                        byte[] TheAnswer = new byte[2];
+                        printer.ReadData(ref TheAnswer);
                         // TP809 models answer with an ASCII digit ('1' or '0') and the others with
                         // a raw 1 or 0. Both map 1 to index 0 and 0 to index 1; any other reply
                         // leaves the selection as it was.
-                        if (RD[0] == 0x31)
+                        if (TheAnswer[0] == 0x31)
                         {
                             this.CmUTF_8ModeLable.SelectedIndex = 0;
                         }
-                        else if (RD[0] == 0x30)
+                        else if (TheAnswer[0] == 0x30)
                         {
                             this.CmUTF_8ModeLable.SelectedIndex = 1;
                         }
                     }
                     else
                     {
-                        byte[] set = {0x1B, 0x1C, 0x26, (byte) ' ', 0x56, 0X31, (byte) ' ', 0X67, 0X65, 0X74, 0X76, 0X61, 0X6C, (byte) ' ', 0X22, 0X75, 0X74, 0X66, 0X38, 0X5F, 0X69, 0X6E, 0X70, 0X75, 0X74,
+                        byte[] getCmd = {0x1B, 0x1C, 0x26, (byte) ' ', 0x56, 0X31, (byte) ' ', 0X67, 0X65, 0X74, 0X76, 0X61, 0X6C, (byte) ' ', 0X22, 0X75, 0X74, 0X66, 0X38, 0X5F, 0X69, 0X6E, 0X70, 0X75, 0X74,
                             0X22, 0x0d, 0x0a
                         };
-                        printer.WriteData(set, set.Length);
+                        printer.WriteData(getCmd, getCmd.Length);
                         System.Threading.Thread.Sleep(30);
-                        byte[] RD = new byte[2];
-                        printer.ReadData(ref RD);
-                        if (RD[0] == 1)
+                        byte[] TheAnswer = new byte[2];
+                        printer.ReadData(ref TheAnswer);
+                        if (TheAnswer[0] == 1)
                         {
                             this.CmUTF_8ModeLable.SelectedIndex = 0;
                         }
-                        else if (RD[0] == 0)
+                        else if (TheAnswer[0] == 0)
                         {
                             this.CmUTF_8ModeLable.SelectedIndex = 1;
                         }
@@ -650,7 +634,7 @@ namespace BRITETO.PrinterSetting
                 if (this.M_ToGet_HalfCuttingBladeSteps)
                 {
                     short HalfCutSteps = 0;
-                    m_KeyCommand.GetVal((byte)m_ModelType, Command_Key.PARA_HalfCutSteps, ref HalfCutSteps);
+                    m_KeyCommand.GetVal(m_KeyArea, Command_Key.PARA_HalfCutSteps, ref HalfCutSteps);
                     comboBox3.Text = HalfCutSteps.ToString();
                 }
             }
@@ -685,14 +669,10 @@ namespace BRITETO.PrinterSetting
         }
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            bool SetSuccess_CharacterFont = false;
             int rtn02 = 0;
             string TheValue_CharacterFont = "";
-            string TheValue_CharacterFont2 = "";
 
-            string TheValue_FlashAfterCut_Caption = "";
             string TheValue_FlashAfterCut = "";
-            bool SetSuccess_FlashAfterCut = false;
 
             bool isOpen = printer.IsPortOpen;
 
@@ -726,111 +706,114 @@ namespace BRITETO.PrinterSetting
                     {
                         cmd[0] = 0x3;
                     }
-                    m_KeyCommand.SetVal((byte)1, Command_Key.PARA_arabic_print_mode, cmd);
+                    m_KeyCommand.SetVal(1, Command_Key.PARA_arabic_print_mode, cmd);
 
                     MessageBox.Show(ResourceMine.SavingSettingOK);
                     return;
                 }
                 if (gpbLorvitec.Enabled)
                 {
-                    d1 = new byte[5];
+                    m_CodePageCmd = new byte[5];
 
                     // Index 2 sets bit 7 (value 0x01) of the second DIP byte and writes nothing
                     // through pg. The last branch clears that bit and also stores the code page by
-                    // name. dipByte comes from R1's GetDIP, so both bytes go back unchanged apart
-                    // from that bit.
+                    // name. dipByte comes from the GetDIP in ReadParameters, so both bytes go back
+                    // unchanged apart from that bit.
                     if (comboBox1.SelectedIndex == 2)
                     {
-                        d1[0] = 0x12;
-                        d1[1] = 0x27;
-                        d1[2] = 0x77;
-                        d1[3] = dipByte[0];
-                        d1[4] = dipByte[1];
-                        SetBit(ref d1[4], 7, true);
+                        m_CodePageCmd[0] = 0x12;
+                        m_CodePageCmd[1] = 0x27;
+                        m_CodePageCmd[2] = 0x77;
+                        m_CodePageCmd[3] = dipByte[0];
+                        m_CodePageCmd[4] = dipByte[1];
+                        SetBit(ref m_CodePageCmd[4], 7, true);
 
-                        printer.WriteData(d1, d1.Length);
+                        printer.WriteData(m_CodePageCmd, m_CodePageCmd.Length);
                         System.Threading.Thread.Sleep(30);
-                        bR = new byte[2];
-                        printer.ReadData(ref bR);
+                        m_Answer = new byte[2];
+                        printer.ReadData(ref m_Answer);
                     }
                     else if (GlobalConst.TP808SetLanguage.Contains("," + printer.ModelName + ","))
                     {
                         // Models in TP808SetLanguage send the combo index itself as the last byte,
                         // and no reply is read.
-                        d1[0] = 0x12;
-                        d1[1] = 0x28;
-                        d1[2] = 0x53;
-                        d1[3] = 0x20;
-                        d1[4] = (byte)comboBox1.SelectedIndex;
-                        printer.WriteData(d1, d1.Length);
+                        m_CodePageCmd[0] = 0x12;
+                        m_CodePageCmd[1] = 0x28;
+                        m_CodePageCmd[2] = 0x53;
+                        m_CodePageCmd[3] = 0x20;
+                        m_CodePageCmd[4] = (byte)comboBox1.SelectedIndex;
+                        printer.WriteData(m_CodePageCmd, m_CodePageCmd.Length);
 
                     }
                     else
                     {
-                        d1[0] = 0x12;
-                        d1[1] = 0x27;
-                        d1[2] = 0x77;
-                        d1[3] = dipByte[0];
-                        d1[4] = dipByte[1];
-                        SetBit(ref d1[4], 7, false);
+                        m_CodePageCmd[0] = 0x12;
+                        m_CodePageCmd[1] = 0x27;
+                        m_CodePageCmd[2] = 0x77;
+                        m_CodePageCmd[3] = dipByte[0];
+                        m_CodePageCmd[4] = dipByte[1];
+                        SetBit(ref m_CodePageCmd[4], 7, false);
 
-                        printer.WriteData(d1, d1.Length);
+                        printer.WriteData(m_CodePageCmd, m_CodePageCmd.Length);
                         System.Threading.Thread.Sleep(30);
-                        bR = new byte[2];
-                        printer.ReadData(ref bR);
+                        m_Answer = new byte[2];
+                        printer.ReadData(ref m_Answer);
 
 
-                        // Index 0 stores "936" and index 1 stores "950". Any other index,
-                        // including 2 and -1, keeps "code_page". These are the same strings R1
+                        // Index 0 stores "936" and index 1 stores "950". Any other index, including
+                        // 2 and -1, keeps "code_page". These are the same strings ReadParameters
                         // maps back to indexes 0, 1 and 2.
-                        String ll = "code_page";
+                        String TheCodePage = "code_page";
                         switch (comboBox1.SelectedIndex)
                         {
                             case 0:
-                                ll = "936";
+                                TheCodePage = "936";
                                 break;
                             case 1:
-                                ll = "950";
+                                TheCodePage = "950";
                                 break;
                             default:
                                 break;
                         }
-                        pg.SetVal(PrinterGDS.PARA_code_page, ll);
+                        pg.SetVal(PrinterGDS.PARA_code_page, TheCodePage);
                     }
 
                 }
-                // b1 goes out and its one-byte reply is read before b2 and b21 are written. b4
+                // m_CmdEnterSetting goes out and its one-byte reply is read before
+                // m_CmdSetArabicPrintMode and m_CmdSetTakePaper are written. m_CmdLeaveSetting
                 // follows them with a three-byte buffer. Keep the mode and take-paper writes
                 // between those two.
-                printer.WriteData(b1, b1.Length);
+                printer.WriteData(m_CmdEnterSetting, m_CmdEnterSetting.Length);
 
                 System.Threading.Thread.Sleep(30);
-                bR = new byte[1];
-                printer.ReadData(ref bR);
-                // b2 and b21 are fields, so the bytes set here stay in them between clicks. b2[6]
-                // is the same byte (0x17) that R1 sends to read the mode, and b2[7] carries the
-                // value 0..3.
-                b2[6] = 0x17;
-                // The value n written for a button matches the reply byte 0x30 + n that R1 maps to
-                // that button: rdoTransform2 0, rdoTransform1 1, radioButton1 2, radioButton2 3.
-                // If no button is checked, b2[7] keeps the previous click's value.
+                m_Answer = new byte[1];
+                printer.ReadData(ref m_Answer);
+                // m_CmdSetArabicPrintMode and m_CmdSetTakePaper are fields, so the bytes set here
+                // stay in them between clicks. m_CmdSetArabicPrintMode[6] is the same byte (0x17)
+                // that ReadParameters sends to read the mode, and m_CmdSetArabicPrintMode[7]
+                // carries the value 0..3.
+                m_CmdSetArabicPrintMode[6] = 0x17;
+                // The value n written for a button matches the reply byte 0x30 + n that
+                // ReadParameters maps to that button: rdoTransform2 0, rdoTransform1 1,
+                // radioButton1 2, radioButton2 3. If no button is checked,
+                // m_CmdSetArabicPrintMode[7] keeps the previous click's value.
                 if (rdoTransform1.Checked)
                 {
-                    b2[7] = 0x01;
+                    m_CmdSetArabicPrintMode[7] = 0x01;
                 }
                 if (rdoTransform2.Checked)
                 {
-                    b2[7] = 0x0;
+                    m_CmdSetArabicPrintMode[7] = 0x0;
                 }
                 if (radioButton1.Checked)
                 {
-                    b2[7] = 0x2;
+                    m_CmdSetArabicPrintMode[7] = 0x2;
                 }
                 if (radioButton2.Checked)
                 {
-                    b2[7] = 0x3;
+                    m_CmdSetArabicPrintMode[7] = 0x3;
                 }
-                printer.WriteData(b2, b2.Length);
+                printer.WriteData(m_CmdSetArabicPrintMode, m_CmdSetArabicPrintMode.Length);
 
                 if (TP80CC_ParameterSetting)
                 {
@@ -838,7 +821,7 @@ namespace BRITETO.PrinterSetting
                     {
                         // The write depends on the 2.0.26 check: fetch_sns is used when it passes,
                         // fetch_sns_err otherwise.
-                        if (TakePaper_OK)
+                        if (M_CanSetFetchSns)
                             pg.SetVal(PrinterGDS.PARA_fetch_sns, radioButton6.Checked ? "enable" : "disable");
                         else
                         {
@@ -847,23 +830,24 @@ namespace BRITETO.PrinterSetting
                     }
                     else
                     {
-                        // b21[6] is the same 0x0A byte R1 sends to read this setting. b21[7] is 1
-                        // for radioButton6 and 0 for radioButton5.
+                        // m_CmdSetTakePaper[6] is the same 0x0A byte ReadParameters sends to read
+                        // this setting. m_CmdSetTakePaper[7] is 1 for radioButton6 and 0 for
+                        // radioButton5.
                         if (radioButton6.Checked)
                         {
-                            b21[7] = 1;
+                            m_CmdSetTakePaper[7] = 1;
                         }
                         else
                         {
-                            b21[7] = 0;
+                            m_CmdSetTakePaper[7] = 0;
                         }
-                        printer.WriteData(b21, b21.Length);
+                        printer.WriteData(m_CmdSetTakePaper, m_CmdSetTakePaper.Length);
                     }
 
                 }
-                printer.WriteData(b4, b4.Length);
-                byte[] truefalse = new byte[3];
-                printer.ReadData(ref truefalse, 0, truefalse.Length, 0, false);
+                printer.WriteData(m_CmdLeaveSetting, m_CmdLeaveSetting.Length);
+                byte[] TheLeaveAnswer = new byte[3];
+                printer.ReadData(ref TheLeaveAnswer, 0, TheLeaveAnswer.Length, 0, false);
 
                 // Nothing is written while no item is selected. The selected text, "0" to "60", is
                 // sent as a string.
@@ -872,29 +856,23 @@ namespace BRITETO.PrinterSetting
                     pg.SetVal(PrinterGDS.PARA_glint_delay_times, cmbSignalLightFlashingTime.Text);
                 }
 
-                SetSuccess_CharacterFont = false;
-                if (M_ToDoSet_CharacterFont && (!SetSuccess_CharacterFont))
+                if (M_ToDoSet_CharacterFont)
                 {
-                    TheValue_CharacterFont2 = cmbCharacterFont.Text;
-
                     // Converts the shown caption back to the device value through the same
                     // dictionary that filled the combo. Only a result code of 1 leads to a write.
                     TheValue_CharacterFont = GlobalCmnDalnerixVar.DictCaption2Value(cmbCharacterFont.Text, M_DictCharacterFont, ref rtn02);
                     if (rtn02 == 1)
                     {
-                        SetSuccess_CharacterFont = SetCharacterFont(TheValue_CharacterFont);
+                        SetCharacterFont(TheValue_CharacterFont);
                     }
                 }
 
-                SetSuccess_FlashAfterCut = false;
-                if (M_ToDoSet_FlashAfterCut && (!SetSuccess_FlashAfterCut))
+                if (M_ToDoSet_FlashAfterCut)
                 {
-                    TheValue_FlashAfterCut_Caption = cmbFlashAfterCut.Text;
-
                     TheValue_FlashAfterCut = GlobalCmnDalnerixVar.DictCaption2Value(cmbFlashAfterCut.Text, M_DictFlashAfterCut, ref rtn02);
                     if (rtn02 == 1)
                     {
-                        SetSuccess_FlashAfterCut = GlobalDevBriteto.SetFlashAfterCut(false, TheValue_FlashAfterCut);
+                        GlobalDevBriteto.SetFlashAfterCut(false, TheValue_FlashAfterCut);
                     }
 
                 }
@@ -964,7 +942,7 @@ namespace BRITETO.PrinterSetting
                     // comboBox3 is a DropDownList, so with no selection its Text is empty and
                     // short.Parse throws FormatException. The catch shows the message, and the
                     // save and reset are skipped.
-                    m_KeyCommand.SetVal((byte)m_ModelType, Command_Key.PARA_HalfCutSteps, short.Parse(this.comboBox3.Text));
+                    m_KeyCommand.SetVal(m_KeyArea, Command_Key.PARA_HalfCutSteps, short.Parse(this.comboBox3.Text));
                 }
                 // The save runs only after every value above has been sent, and the reset follows
                 // after a 100 ms pause. Any early return or exception above skips both.
@@ -993,9 +971,7 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private bool SetCharacterFont(string tmpfValue_CharacterFont)
         {
-            bool TheResult = false;
-            string CmdNo = GlobalConstVar.CV_CmdNo_CMD0142010006;
-            bool SetValue_HaveOpenedPort = false;
+            bool SetValue_ToOpenPort = false;
             bool TheIsOk = false;
 
             int TheExecConfg_098_rRType = 1;
@@ -1025,17 +1001,15 @@ namespace BRITETO.PrinterSetting
             // The flag passed on is true only when the port is closed on entry.
             if (printer.IsPortOpen)
             {
-                SetValue_HaveOpenedPort = false;
+                SetValue_ToOpenPort = false;
             }
             else
             {
-                SetValue_HaveOpenedPort = true;
+                SetValue_ToOpenPort = true;
             }
-            GlobalCmdsVar.Cmds_BritetoExecuteCmdByNo(CmdNo, SetValue_HaveOpenedPort, ref TheIsOk, TheExecConfg_098_rRType, TheExecConfg_098_rRCmdStr, TheExecConfg_098_wCmdStrLen, TheExecConfg_203_wCmdStr02, TheExecConfg_204_wCmdStr02Len, TheExecConfg_205_wCmdStr03, TheExecConfg_206_wCmdStr03Len, TheExecConfg_207_wCmdStr04, TheExecConfg_208_wCmdStr04Len, TheExecConfg_209_wCmdStr05, TheExecConfg_210_wCmdStr05Len, ref CallByTree_0142010006_001_RsCount, ref CallByTree_0142010006_002_RsStr, ref CallByTree_0142010006_003_RsIndex, ref CallByTree_0142010006_004_RsStrCut, ref CallByTree_0142010006_005_RsInt, ref CallByTree_0142010006_006_RsStrTmp, ref CallByTree_0142010006_007_RsLen, ref CallByTree_0142010006_008_RsMsg, ref CallByTree_0142010006_009_RsPos, ref CallByTree_0142010006_010_RsShowMsg, ref CallByTree_0142010006_011_RsCode);
+            GlobalCmdsVar.Cmds_BritetoExecuteCmdByNo(GlobalConstVar.CV_CmdNo_CMD0142010006, SetValue_ToOpenPort, ref TheIsOk, TheExecConfg_098_rRType, TheExecConfg_098_rRCmdStr, TheExecConfg_098_wCmdStrLen, TheExecConfg_203_wCmdStr02, TheExecConfg_204_wCmdStr02Len, TheExecConfg_205_wCmdStr03, TheExecConfg_206_wCmdStr03Len, TheExecConfg_207_wCmdStr04, TheExecConfg_208_wCmdStr04Len, TheExecConfg_209_wCmdStr05, TheExecConfg_210_wCmdStr05Len, ref CallByTree_0142010006_001_RsCount, ref CallByTree_0142010006_002_RsStr, ref CallByTree_0142010006_003_RsIndex, ref CallByTree_0142010006_004_RsStrCut, ref CallByTree_0142010006_005_RsInt, ref CallByTree_0142010006_006_RsStrTmp, ref CallByTree_0142010006_007_RsLen, ref CallByTree_0142010006_008_RsMsg, ref CallByTree_0142010006_009_RsPos, ref CallByTree_0142010006_010_RsShowMsg, ref CallByTree_0142010006_011_RsCode);
 
-            TheResult = TheIsOk;
-
-            return TheResult;
+            return TheIsOk;
         }
     }
 }
