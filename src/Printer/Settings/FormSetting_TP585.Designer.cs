@@ -603,7 +603,7 @@ namespace BRITETO.Printer.Settings
             resources.GetString("cmbLanguageModel.Items"),
             resources.GetString("cmbLanguageModel.Items1")});
             this.cmbLanguageModel.Name = "cmbLanguageModel";
-            this.cmbLanguageModel.SelectedIndexChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
+            this.cmbLanguageModel.SelectedIndexChanged += new System.EventHandler(this.cmbLanguageModel_SelectedIndexChanged);
             // 
             // lblLanguageModel
             // 

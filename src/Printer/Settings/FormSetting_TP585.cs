@@ -6,18 +6,16 @@ namespace BRITETO.Printer.Settings
     public partial class FormSetting_TP585 : Form
     {
         BasePrinter printer;
-        Command_Key kicd;
+        Command_Key M_KeyCommand;
 
         string M_BritetoName = "";
 
-        byte[] bCMD;
-        byte[] bR = new byte[1];
         /// <summary>
         /// This is the parameter zone passed as the first argument of every GetVal and SetValResult
         /// call. The constructor sets it to 0 when GlobalConst.IsFactory is true and to 1
         /// otherwise. Saving to zone 0 first sends PARA_unlock_para.
         /// </summary>
-        byte kdw8l = 1;
+        byte M_KeyArea = 1;
         /// <summary>
         /// 中文里边对应的模式的索引
         /// </summary>
@@ -30,7 +28,6 @@ namespace BRITETO.Printer.Settings
         /// 是否触发之前进行语言模式下拉框的序号修改时触发的条件
         /// </summary>
         bool cmbLanguageModel_SelectedIndexChanged_Flag = true;
-        int iRL;
         bool isSetFont;
         /// <summary>
         /// This maps print-density captions to device values. InitLanguage fills it before any read
@@ -786,8 +783,7 @@ namespace BRITETO.Printer.Settings
                     this.M_DictPrintDensity.Remove(sValue);
                 }
 
-                int iLevel;
-                for (iLevel = 1; iLevel <= 4; iLevel++)
+                for (int iLevel = 1; iLevel <= 4; iLevel++)
                 {
                     this.M_DictPrintDensity.Add(iLevel.ToString(), iLevel.ToString());
                 }
@@ -809,10 +805,10 @@ namespace BRITETO.Printer.Settings
         {
             InitializeComponent();
             this.printer = briteto;
-            this.kicd = new Command_Key(briteto);
+            this.M_KeyCommand = new Command_Key(briteto);
             M_BritetoName = briteto.ModelName;
 
-            kdw8l = GlobalConst.IsFactory == true ? (byte)0 : (byte)1;
+            M_KeyArea = GlobalConst.IsFactory == true ? (byte)0 : (byte)1;
 
             // This firmware check decides whether the font row exists and whether PARA_Font_Set is
             // read and saved.
@@ -943,11 +939,7 @@ namespace BRITETO.Printer.Settings
             // permission and its write flag allow writing it. The first bad value shows a message
             // with the name and the range and returns false. Empty or non-numeric text fails
             // TryParse, and "19" fails the 0..18 start-position range.
-            bool bTheResult = false;
-
             string SMessage = "";
-
-            bool bTheResult2 = false;
 
             int iTemp;
             int iStartPageprtPosition = 0;
@@ -957,15 +949,14 @@ namespace BRITETO.Printer.Settings
                  GlobalConstVar.CV_PmsRes_0131000001__StartPageprtPosition_SupportStyle__01_IsY) &&
                 (this.ToDoWrite_StartPageprtPosition == true))
             {
-                bTheResult = int.TryParse(this.txtStartPageprtPosition.Text, out iTemp);
-                if (bTheResult == false)
+                if (int.TryParse(this.txtStartPageprtPosition.Text, out iTemp) == false)
                 {
                     SMessage = GlobalLangVar.SLang_All_00010021_11;
                     SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{0}", GlobalLangVar.SLang_All_00210124_11);
                     SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{1}", this.StartPageprtPosition_ValueMin + "");
                     SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{2}", this.StartPageprtPosition_ValueMax + "");
                     GlobalCmnVar.ShowDefMsg(SMessage);
-                    return bTheResult2;
+                    return false;
                 }
                 else
                 {
@@ -984,7 +975,7 @@ namespace BRITETO.Printer.Settings
                         SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{2}",
                             this.StartPageprtPosition_ValueMax + "");
                         GlobalCmnVar.ShowDefMsg(SMessage);
-                        return bTheResult2;
+                        return false;
                     }
                 }
             } //End if
@@ -993,15 +984,14 @@ namespace BRITETO.Printer.Settings
                  GlobalConstVar.CV_PmsRes_0136000001__FeedAfterPrint_SupportStyle__01_IsY) &&
                 (this.ToDoWrite_FeedAfterPrint == true))
             {
-                bTheResult = int.TryParse(this.txtFeedAfterPrint.Text, out iTemp);
-                if (bTheResult == false)
+                if (int.TryParse(this.txtFeedAfterPrint.Text, out iTemp) == false)
                 {
                     SMessage = GlobalLangVar.SLang_All_00010021_11;
                     SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{0}", GlobalLangVar.SLang_All_00210122_11);
                     SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{1}", this.FeedAfterPrint_ValueMin + "");
                     SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{2}", this.FeedAfterPrint_ValueMax + "");
                     GlobalCmnVar.ShowDefMsg(SMessage);
-                    return bTheResult2;
+                    return false;
                 }
                 else
                 {
@@ -1017,13 +1007,12 @@ namespace BRITETO.Printer.Settings
                         SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{1}", this.FeedAfterPrint_ValueMin + "");
                         SMessage = GlobalCmnVar.StringFullReplace(SMessage, "{2}", this.FeedAfterPrint_ValueMax + "");
                         GlobalCmnVar.ShowDefMsg(SMessage);
-                        return bTheResult2;
+                        return false;
                     }
                 }
             } //end if
 
-            bTheResult2 = true;
-            return bTheResult2;
+            return true;
         } //End Function
 
         #endregion CheckData
@@ -1041,17 +1030,13 @@ namespace BRITETO.Printer.Settings
             // _sThisResultFlag, so after the first failed write the rest and the save are skipped
             // and SettingsFailure is shown. An exception from a parse or a device call skips them
             // too.
-            bool bGetDataIsOk = false;
-            int iTempFunc3 = 0;
-            short iShotTemp2 = 0;
-            string sTempResolution = "";
+            int iTempFound = 0;
             string sTempNumA = "";
-            string sTempChose = "";
+            string sTempValue = "";
 
             // Only the two factory offsets are validated here. The cut-buzzer boxes rely on
             // CheckValue, and the combo boxes rely on their fixed lists.
-            bGetDataIsOk = CheckData();
-            if (bGetDataIsOk == false)
+            if (CheckData() == false)
             {
                 return;
             }
@@ -1066,11 +1051,11 @@ namespace BRITETO.Printer.Settings
                     printer.OpenPort();
                 }
 
-                if (kdw8l == 0)
+                if (M_KeyArea == 0)
                 {
                     // Zone 0 is unlocked before any write below; zone 1 is written without this
                     // step.
-                    this.kicd.DoActive(PrinterGDS.PARA_unlock_para);
+                    this.M_KeyCommand.DoActive(PrinterGDS.PARA_unlock_para);
                 }
 
                 bool _sThisResultFlag = true;
@@ -1081,7 +1066,7 @@ namespace BRITETO.Printer.Settings
                     if (GlobalCmnDalnerixVar.CurrBriteto.Permission_0133000001__ArabicCharacterDistortion_SupportType !=
                         GlobalConstVar.CV_PmsRes_0133000001__ArabicCharacterDistortion_SupportType__02_IsN)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_arabic_print_mode,
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_arabic_print_mode,
                             (byte)this.comboBox2.SelectedIndex);
                     }
                 }
@@ -1091,12 +1076,12 @@ namespace BRITETO.Printer.Settings
                         GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","),
                         GlobalConst.SoundSetting) == true))
                 {
-                    _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_buzzer_enable,
-                        (byte)this.comboBox5.SelectedIndex == 1 ? 0 : 1);
+                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_buzzer_enable,
+                        this.comboBox5.SelectedIndex == 1 ? 0 : 1);
                     // Volume is one-based on the device, so index 0 is sent as 1.
                     if (_sThisResultFlag == true)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_Horn_Vol,
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_Horn_Vol,
                             (byte)this.comboBox8.SelectedIndex + 1);
                     }
                 }
@@ -1105,21 +1090,20 @@ namespace BRITETO.Printer.Settings
                     (GlobalCmnDalnerixVar.CurrBriteto.Permission_0134000001__VietnameseDistortion_SupportType !=
                      GlobalConstVar.CV_PmsRes_0134000001__VietnameseDistortion_SupportType__02_IsN))
                 {
-                    _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_vietnamese,
+                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_vietnamese,
                         (byte)this.comboBox11.SelectedIndex);
                 }
 
                 if (_sThisResultFlag == true)
                 {
-                    sTempResolution = this.comboBox1.Text;
-                    sTempChose = GlobalCmnDalnerixVar.DictCaption2Value(sTempResolution, this.M_DictPrintDensity,
-                        ref iTempFunc3);
+                    sTempValue = GlobalCmnDalnerixVar.DictCaption2Value(this.comboBox1.Text, this.M_DictPrintDensity,
+                        ref iTempFound);
                     // Density is sent only when the selected caption is found in
                     // M_DictPrintDensity.
-                    if (iTempFunc3 == 1)
+                    if (iTempFound == 1)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_print_density,
-                            byte.Parse(sTempChose));
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_print_density,
+                            byte.Parse(sTempValue));
                     }
                 }
 
@@ -1130,27 +1114,26 @@ namespace BRITETO.Printer.Settings
                     // PARA_select_encode as it is.
                     if (this.cmbLanguageModel.SelectedIndex == this.LanguageModel_Index_ChineseJapaneseKorean)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_chinese_mode, (byte)1);
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_chinese_mode, (byte)1);
                         if (_sThisResultFlag == true)
                         {
                             System.Collections.Generic.Dictionary<string, string>
                                 dictForChineseMode = new System.Collections.Generic.Dictionary<string, string>();
                             GlobalCmnDalnerixVar.CurrBriteto.GetChineseModeInfo(ref dictForChineseMode);
-                            sTempResolution = this.cmbChineseMode.Text;
-                            sTempChose = GlobalCmnDalnerixVar.DictCaption2Value(this.cmbChineseMode.Text,
-                                dictForChineseMode, ref iTempFunc3);
+                            sTempValue = GlobalCmnDalnerixVar.DictCaption2Value(this.cmbChineseMode.Text,
+                                dictForChineseMode, ref iTempFound);
                             // If no caption matches, for example because nothing is selected, no
                             // encoding is sent, and the chain goes on.
-                            if (iTempFunc3 == 1)
+                            if (iTempFound == 1)
                             {
-                                _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_select_encode,
-                                    byte.Parse(sTempChose.ToString()));
+                                _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_select_encode,
+                                    byte.Parse(sTempValue));
                             }
                         }
                     }
                     else
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_chinese_mode, (byte)0);
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_chinese_mode, (byte)0);
                     }
                 }
 
@@ -1160,7 +1143,7 @@ namespace BRITETO.Printer.Settings
                     // width digits. A caption whose characters 5 to 7 are "080" sends 80. A
                     // caption shorter than eight characters, or no selection at all, throws, and
                     // the catch then skips the save.
-                    _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_print_width,
+                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_print_width,
                         short.Parse(this.cmbPaperWidth.Text.Substring(5, 3)));
                 }
 
@@ -1170,7 +1153,7 @@ namespace BRITETO.Printer.Settings
                     {
                         // With no item selected the text is empty and int.Parse throws. The outer
                         // catch shows the message, and no further writes or save happen.
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_uart_baudrate,
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_uart_baudrate,
                             int.Parse(this.cmbBaudRate.Text));
                     }
                 }
@@ -1179,7 +1162,7 @@ namespace BRITETO.Printer.Settings
                 {
                     if (_sThisResultFlag == true)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_uart_databits,
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_uart_databits,
                             byte.Parse(this.cmbDataLength.Text));
                     }
                 }
@@ -1191,7 +1174,7 @@ namespace BRITETO.Printer.Settings
                         // Stop bits, parity, international character set, auto line feed and dpi
                         // are sent as the bare list index. Each list's item order must therefore
                         // match the device numbering.
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_uart_stopbits,
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_uart_stopbits,
                             (byte)this.comboBox6.SelectedIndex);
                     }
                 }
@@ -1200,7 +1183,7 @@ namespace BRITETO.Printer.Settings
                 {
                     if (_sThisResultFlag == true)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_uart_parity,
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_uart_parity,
                             (byte)this.cmbParitySelecttion.SelectedIndex);
                     }
                 }
@@ -1214,10 +1197,10 @@ namespace BRITETO.Printer.Settings
                         sTempNumA = GlobalDalnerixVar.ItemIndex2ItemValue(
                             this.cmbHandshaking.SelectedIndex, 
                             GlobalDalnerixVar.Handshaking_Values,
-                            GlobalDalnerixVar.Handshaking_ItemIndexs, ref iTempFunc3);
-                        if (iTempFunc3 == 1)
+                            GlobalDalnerixVar.Handshaking_ItemIndexs, ref iTempFound);
+                        if (iTempFound == 1)
                         {
-                            _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_uart_flow_mode,
+                            _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_uart_flow_mode,
                                 (byte)(System.Convert.ToInt32(sTempNumA)));
                         }
                     }
@@ -1227,17 +1210,17 @@ namespace BRITETO.Printer.Settings
                 if (_sThisResultFlag == true)
                 {
 
-            // GetCodeTableIndex is used in both directions. Given a caption and an empty value it
-            // returns the device value, and the read calls it the other way round. The result must
-            // parse as a byte.
-            _sThisResultFlag = kicd.SetValResult(kdw8l,
+                    // GetCodeTableIndex is used in both directions. Given a caption and an empty
+                    // value it returns the device value, and the read calls it the other way round.
+                    // The result must parse as a byte.
+                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea,
                         Command_Key.PARA_character_code_page, byte.Parse(printer.GetCodeTableIndex(this.cmbCodepage.Text, "")));
-                        
+
                 }
 
                 if (_sThisResultFlag == true)
                 {
-                    _sThisResultFlag = kicd.SetValResult(kdw8l,
+                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea,
                         Command_Key.PARA_international_character,
                         (byte)this.cmbInternatCharSet.SelectedIndex);
                 }
@@ -1250,7 +1233,7 @@ namespace BRITETO.Printer.Settings
                         if (GlobalCmnDalnerixVar.CurrBriteto.Permission_9999020101__MasterSwitch_Cut__Type !=
                             GlobalConstVar.CV_PmsRes_9999020101__MasterSwitch_Cut__02_IsN)
                         {
-                            _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_cut_enable,
+                            _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_cut_enable,
                                 this.checkBox1.Checked ? 1 : 0);
                         }
                     }
@@ -1269,13 +1252,13 @@ namespace BRITETO.Printer.Settings
                                     // radioButton1 checked sends 1 and radioButton2 sends 0. For
                                     // the power-on cut, radioButton4 sends 1 and radioButton3
                                     // sends 0.
-                                    _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_cover_cut,
+                                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_cover_cut,
                                         this.radioButton1.Checked ? 1 : 0);
                                 }
 
                                 if (_sThisResultFlag == true)
                                 {
-                                    _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_poweron_cut,
+                                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_poweron_cut,
                                         this.radioButton4.Checked ? 1 : 0);
                                 }
                             }//End if
@@ -1287,7 +1270,7 @@ namespace BRITETO.Printer.Settings
 
                 if (_sThisResultFlag == true)
                 {
-                    _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_auto_line_feed,
+                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_auto_line_feed,
                         (byte)this.comboBox7.SelectedIndex);
                 }
 
@@ -1310,7 +1293,7 @@ namespace BRITETO.Printer.Settings
                             dataToSet[1] = Byte.Parse(this.txtBeepTimes.Text);
                             dataToSet[2] = Byte.Parse(this.txtBeepingTime.Text);
                             dataToSet[3] = Byte.Parse(this.txtTimeForStopBeeping.Text);
-                            _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_cut_buzzer_enable, dataToSet);
+                            _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_cut_buzzer_enable, dataToSet);
                         }//End if
                     }//End if
                 }
@@ -1319,7 +1302,7 @@ namespace BRITETO.Printer.Settings
                 {
                     if (_sThisResultFlag == true)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_dpi,
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_dpi,
                             (byte)this.comboBox9.SelectedIndex);
                     }
                 }
@@ -1327,7 +1310,7 @@ namespace BRITETO.Printer.Settings
                 //设置以哪个为主USB还是虚拟串口
                 if (_sThisResultFlag == true)
                 {
-                    _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_usb_interface_select, (byte)this.comboBox10.SelectedIndex);
+                    _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_usb_interface_select, (byte)this.comboBox10.SelectedIndex);
                 }
                 if (_sThisResultFlag == true)
                 {
@@ -1338,7 +1321,7 @@ namespace BRITETO.Printer.Settings
                         {
                             // Index 0 is sent as 4 and any other index as 10. The read maps 4 back
                             // to index 0 and every other value to index 1.
-                            _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_com_port_select,
+                            _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_com_port_select,
                                 (byte)(this.cbxCommPort.SelectedIndex == 0 ? 4 : 10));//TP585L特殊
                         }
                         else
@@ -1351,7 +1334,7 @@ namespace BRITETO.Printer.Settings
                                 // The item's Value is cast to byte and sent. Only the ComboBoxItem
                                 // list built in Act_FormSetting_TP585_Load_Part_1 reaches this
                                 // branch.
-                                _sThisResultFlag = kicd.SetValResult(kdw8l,
+                                _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea,
                                     Command_Key.PARA_com_port_select, (byte)tmpItem.Value);
                             }//End if
                         }//End if
@@ -1362,7 +1345,7 @@ namespace BRITETO.Printer.Settings
                 {
                     if (_sThisResultFlag == true)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_buzzer_enable, (byte)(this.checkBox3.Checked ? 1 : 0));
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_buzzer_enable, (byte)(this.checkBox3.Checked ? 1 : 0));
                     }
                 }
 
@@ -1372,7 +1355,7 @@ namespace BRITETO.Printer.Settings
                     {
                         // Buzzer volume is one-based on the device as well, so index 0 is sent as
                         // 1.
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_buzzer_volum, (byte)(this.comboBox4.SelectedIndex + 1));
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_buzzer_volum, (byte)(this.comboBox4.SelectedIndex + 1));
                     }
                 }
 
@@ -1381,7 +1364,7 @@ namespace BRITETO.Printer.Settings
                 {
                     if (_sThisResultFlag == true)
                     {
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_Font_Set,
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_Font_Set,
 
                             (byte)this.comboBox3.SelectedIndex);
                     }
@@ -1398,15 +1381,14 @@ namespace BRITETO.Printer.Settings
 
                         GlobalCmnDalnerixVar.CurrBriteto.GetSavePaperBackInfo(ref dictForSavePaperBack);
 
-                        sTempResolution = this.cmbSavePaperBack.Text;
                         // The caption is looked up in a fresh copy of the printer's
                         // save-paper-back table. Nothing is sent if it is not found.
-                        sTempChose = GlobalCmnDalnerixVar.DictCaption2Value(this.cmbSavePaperBack.Text,
-                            dictForSavePaperBack, ref iTempFunc3);
-                        if (iTempFunc3 == 1)
+                        sTempValue = GlobalCmnDalnerixVar.DictCaption2Value(this.cmbSavePaperBack.Text,
+                            dictForSavePaperBack, ref iTempFound);
+                        if (iTempFound == 1)
                         {
-                            _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_paper_reduce_mode,
-                                byte.Parse(sTempChose.ToString()));
+                            _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_paper_reduce_mode,
+                                byte.Parse(sTempValue));
                         }
                     } //End if
                 }
@@ -1421,8 +1403,8 @@ namespace BRITETO.Printer.Settings
                         // sent as 24, and the largest allowed value, 21, is sent as 168, well
                         // inside a short. CheckData has already parsed this text, so short.Parse
                         // succeeds here.
-                        iShotTemp2 = (short)((short.Parse(this.txtFeedAfterPrint.Text) * 8));
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_feed_after_print, iShotTemp2);
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_feed_after_print,
+                            (short)(short.Parse(this.txtFeedAfterPrint.Text) * 8));
                     } //End if
                 }
 
@@ -1435,8 +1417,8 @@ namespace BRITETO.Printer.Settings
                     {
                         // The same factor of eight applies to the start position. The largest
                         // allowed value, 18, is sent as 144.
-                        iShotTemp2 = (short)((short.Parse(this.txtStartPageprtPosition.Text) * 8));
-                        _sThisResultFlag = kicd.SetValResult(kdw8l, Command_Key.PARA_position_to_print, iShotTemp2);
+                        _sThisResultFlag = M_KeyCommand.SetValResult(M_KeyArea, Command_Key.PARA_position_to_print,
+                            (short)(short.Parse(this.txtStartPageprtPosition.Text) * 8));
                     } //End if
                 }
 
@@ -1444,7 +1426,7 @@ namespace BRITETO.Printer.Settings
                 {
                     // This runs only if every guarded write succeeded. The order is save the
                     // parameter zone, pause 100 ms, then call printer.ReadOldData.
-                    kicd.DoActive(PrinterGDS.DO_save_param_zone);
+                    M_KeyCommand.DoActive(PrinterGDS.DO_save_param_zone);
                     System.Threading.Thread.Sleep(100);
                     printer.ReadOldData();
                     // The tip style depends on the device settings. The old message box is used
@@ -1508,12 +1490,10 @@ namespace BRITETO.Printer.Settings
             this.grpCutPaperPower.Enabled = this.checkBox1.Checked;
         }
 
-        private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbLanguageModel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // This handler is wired to cmbLanguageModel, not to comboBox3. It does nothing while
-            // cmbLanguageModel_SelectedIndexChanged_Flag is false, which is how the read sets the
-            // mode without side effects.
-            string caption;
+            // This handler does nothing while cmbLanguageModel_SelectedIndexChanged_Flag is false,
+            // which is how the read sets the mode without side effects.
             if (this.cmbLanguageModel_SelectedIndexChanged_Flag == true)
             {
                 if (this.cmbLanguageModel.SelectedIndex == this.LanguageModel_Index_ChineseJapaneseKorean)
@@ -1523,9 +1503,9 @@ namespace BRITETO.Printer.Settings
                     // preselects the simplified-Chinese caption from the printer description.
                     if (this.cmbChineseMode.SelectedIndex == -1)
                     {
-                        caption = GlobalCmnDalnerixVar.CurrBriteto.GetChineseModeTitle_SimplifiedChinese();
                         //在此设置界面进行赋值
-                        GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbChineseMode, caption);
+                        GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbChineseMode,
+                            GlobalCmnDalnerixVar.CurrBriteto.GetChineseModeTitle_SimplifiedChinese());
                     }
                 }
                 else
@@ -1539,28 +1519,20 @@ namespace BRITETO.Printer.Settings
 
         }
 
-        private void comboBox8_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
         #region Button_Get
 
         /// <summary>
         /// 通过串口核心法进行通讯
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void button1_Click(object sender, EventArgs e)
+        private void ReadAllParameters()
         {
-            // Reads every setting shown into the controls. tmGet_Tick calls it with null
-            // arguments. Each step sets the status text before its blocking call, so the user can
-            // see which parameter is being read.
-            int iTempFunc2 = 0;
-            int iTempFuncC = 0;
-            int iTempFunc3 = 0;
-            string sTempFunc1 = "";
-            string sTempResolution = "";
-            string sTempChose = "";
+            // Reads every setting shown into the controls. tmGet_Tick calls it. Each step sets the
+            // status text before its blocking call, so the user can see which parameter is being
+            // read.
+            int iTempItemIndex = 0;
+            int iTempBaudRate = 0;
+            int iTempFound = 0;
+            string sTempCaption = "";
             bool bGetDataIsFail = false;
 
 
@@ -1574,9 +1546,9 @@ namespace BRITETO.Printer.Settings
                     printer.OpenPort();
                 }
 
-                short shotTemp2 = 0;
+                short shortTemp2 = 0;
                 byte byteTemp2 = 0;
-                byte[] cmdTemp = new byte[4];
+                byte[] cutBuzzerTemp = new byte[4];
 
                 SetTip1("");
                 // Saving stays off from here on. It is turned back on only when every read
@@ -1587,24 +1559,23 @@ namespace BRITETO.Printer.Settings
                 if (GlobalCmnDalnerixVar.CurrBriteto.Permission_0133000001__ArabicCharacterDistortion_SupportType !=
                     GlobalConstVar.CV_PmsRes_0133000001__ArabicCharacterDistortion_SupportType__02_IsN)
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210117_11);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_arabic_print_mode, ref byteTemp2);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210117_11));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_arabic_print_mode, ref byteTemp2);
                     // The device value is used directly as the list index. A value past the last
                     // item throws, which ends the whole read in the catch with btnOK left
                     // disabled.
-                    this.comboBox2.SelectedIndex = (int)byteTemp2;
+                    this.comboBox2.SelectedIndex = byteTemp2;
                 }
                 if (GlobalCmnVar.ContainsBritetoName(
                         GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","),
                         GlobalConst.SoundSetting) == true)
                 {
-                    kicd.GetVal(kdw8l, Command_Key.PARA_buzzer_enable, ref byteTemp2);
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_buzzer_enable, ref byteTemp2);
                     // This is the inverse of the save mapping: device value 1 selects index 0, and
                     // any other value selects index 1.
                     this.comboBox5.SelectedIndex = byteTemp2 == 1 ? 0 : 1;
-                    kicd.GetVal(kdw8l, Command_Key.PARA_Horn_Vol, ref byteTemp2);
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_Horn_Vol, ref byteTemp2);
                     // Device volume 1 selects index 0. A device value of 0 gives -1, which clears
                     // the selection, and a value past the last item throws.
                     this.comboBox8.SelectedIndex = byteTemp2 - 1;
@@ -1613,32 +1584,28 @@ namespace BRITETO.Printer.Settings
                 if (GlobalCmnDalnerixVar.CurrBriteto.Permission_0134000001__VietnameseDistortion_SupportType !=
                     GlobalConstVar.CV_PmsRes_0134000001__VietnameseDistortion_SupportType__02_IsN)
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210118_11);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_vietnamese, ref byteTemp2);
-                    this.comboBox11.SelectedIndex = (int)byteTemp2;
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210118_11));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_vietnamese, ref byteTemp2);
+                    this.comboBox11.SelectedIndex = byteTemp2;
                 }
 
                 //PARA_print_density
-                sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                    GlobalLangVar.SLang_All_00210095_11);
-                SetTip1(sTempFunc1);
-                kicd.GetVal(kdw8l, Command_Key.PARA_print_density, ref byteTemp2);
-                sTempChose = byteTemp2 + "";
-                sTempResolution = GlobalCmnDalnerixVar.DictValue2Caption(sTempChose, this.M_DictPrintDensity,
-                    ref iTempFunc3);
+                SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                    GlobalLangVar.SLang_All_00210095_11));
+                M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_print_density, ref byteTemp2);
+                sTempCaption = GlobalCmnDalnerixVar.DictValue2Caption(byteTemp2.ToString(), this.M_DictPrintDensity,
+                    ref iTempFound);
                 // The density caption is selected only when the device value is in the table;
                 // otherwise the box keeps its previous selection.
-                if (iTempFunc3 == 1)
+                if (iTempFound == 1)
                 {
-                    GlobalCmnDalnerixVar.SetComboBoxItemByText(this.comboBox1, sTempResolution);
+                    GlobalCmnDalnerixVar.SetComboBoxItemByText(this.comboBox1, sTempCaption);
                 }
 
-                sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                    GlobalLangVar.SLang_All_00210270_11);
-                SetTip1(sTempFunc1);
-                kicd.GetVal(kdw8l, Command_Key.PARA_chinese_mode, ref byteTemp2);
+                SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                    GlobalLangVar.SLang_All_00210270_11));
+                M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_chinese_mode, ref byteTemp2);
                 try
                 {
                     // Turns off the language-mode handler while the read sets cmbLanguageModel.
@@ -1647,12 +1614,11 @@ namespace BRITETO.Printer.Settings
                     cmbLanguageModel_SelectedIndexChanged_Flag = false;
                     if (byteTemp2 == 1) //1:chinese mode 0:not
                     {
-                        sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16,
-                            "{0}", GlobalLangVar.SLang_All_00210298_11);
-                        SetTip1(sTempFunc1);
+                        SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16,
+                            "{0}", GlobalLangVar.SLang_All_00210298_11));
                         // The encoding byte is read before the mode index is set. Because the
                         // handler is muted, the encoding box is filled only from this value.
-                        kicd.GetVal(kdw8l, Command_Key.PARA_select_encode, ref byteTemp2);
+                        M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_select_encode, ref byteTemp2);
                         this.cmbLanguageModel.SelectedIndex = this.LanguageModel_Index_ChineseJapaneseKorean;
 
                         System.Collections.Generic.Dictionary<string, string>
@@ -1660,18 +1626,17 @@ namespace BRITETO.Printer.Settings
 
                         GlobalCmnDalnerixVar.CurrBriteto.GetChineseModeInfo(ref dictForChineseMode);
 
-                        sTempChose = byteTemp2 + "";
-                        sTempResolution = GlobalCmnDalnerixVar.DictValue2Caption(sTempChose, dictForChineseMode,
-                            ref iTempFunc3);
-                        if (iTempFunc3 == 1)
+                        sTempCaption = GlobalCmnDalnerixVar.DictValue2Caption(byteTemp2.ToString(), dictForChineseMode,
+                            ref iTempFound);
+                        if (iTempFound == 1)
                         {
-                            GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbChineseMode, sTempResolution);
+                            GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbChineseMode, sTempCaption);
                         }
                     }
                     else
                     {
                         // Because the handler is muted, the encoding box is cleared and disabled
-                        // here rather than in comboBox3_SelectedIndexChanged.
+                        // here rather than in cmbLanguageModel_SelectedIndexChanged.
                         this.cmbLanguageModel.SelectedIndex = this.LanguageModel_Index_MultipleLanguages;
                         if (this.cmbChineseMode.SelectedIndex != -1)
                         {
@@ -1688,23 +1653,22 @@ namespace BRITETO.Printer.Settings
                     cmbLanguageModel_SelectedIndexChanged_Flag = true;
                 }
 
-                sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                    GlobalLangVar.SLang_All_00210166_11);
-                SetTip1(sTempFunc1);
-                kicd.GetVal(kdw8l, Command_Key.PARA_print_width, ref shotTemp2);
-                iTempFunc3 = 0;
+                SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                    GlobalLangVar.SLang_All_00210166_11));
+                M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_print_width, ref shortTemp2);
 
                 // This finds the first caption that contains the number read, as a substring, not
                 // as an exact match. Item order therefore decides between captions that share the
                 // digits. If no caption matches, the previous selection is kept.
-                for (iTempFunc3 = 0; iTempFunc3 < this.cmbPaperWidth.Items.Count; iTempFunc3++)
+                int iTempWidthIndex;
+                for (iTempWidthIndex = 0; iTempWidthIndex < this.cmbPaperWidth.Items.Count; iTempWidthIndex++)
                 {
-                    if (this.cmbPaperWidth.Items[iTempFunc3].ToString().Contains(shotTemp2.ToString()))
+                    if (this.cmbPaperWidth.Items[iTempWidthIndex].ToString().Contains(shortTemp2.ToString()))
                         break;
                 }
 
-                if (iTempFunc3 != this.cmbPaperWidth.Items.Count)
-                    this.cmbPaperWidth.SelectedIndex = iTempFunc3;
+                if (iTempWidthIndex != this.cmbPaperWidth.Items.Count)
+                    this.cmbPaperWidth.SelectedIndex = iTempWidthIndex;
 
                 if (GlobalCmnVar.ContainsBritetoName(M_BritetoName, GlobalConst.FTN_ComBaudRate_GetAndSetStyle__04_RIsN_WIsN_SupportIsN) == false)
                 {
@@ -1712,13 +1676,12 @@ namespace BRITETO.Printer.Settings
                     // still run, but btnOK is not enabled at the end.
                     try
                     {
-                        sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16,
-                            "{0}", GlobalLangVar.SLang_All_00210190_12);
-                        SetTip1(sTempFunc1);
-                        kicd.GetVal(kdw8l, Command_Key.PARA_uart_baudrate, ref iTempFuncC);
+                        SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16,
+                            "{0}", GlobalLangVar.SLang_All_00210190_12));
+                        M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_uart_baudrate, ref iTempBaudRate);
                         // Setting Text selects the item whose caption is this number. The save
                         // parses the same text back with int.Parse.
-                        this.cmbBaudRate.Text = iTempFuncC.ToString();
+                        this.cmbBaudRate.Text = iTempBaudRate.ToString();
                     }
                     catch
                     {
@@ -1728,81 +1691,72 @@ namespace BRITETO.Printer.Settings
 
                 if (GlobalCmnVar.ContainsBritetoName(M_BritetoName, GlobalConst.FTN_ComDataBit_GetAndSetStyle__04_RIsN_WIsN_SupportIsN) == false)
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210190_13);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_uart_databits, ref byteTemp2);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210190_13));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_uart_databits, ref byteTemp2);
                     this.cmbDataLength.Text = byteTemp2.ToString();
                 } //end if
 
                 if (GlobalCmnVar.ContainsBritetoName(M_BritetoName, GlobalConst.FTN_ComStopBit_GetAndSetStyle__04_RIsN_WIsN_SupportIsN) == false)
                 {
                     //PARA_uart_stopbits
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210190_14);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_uart_stopbits, ref byteTemp2);
-                    this.comboBox6.SelectedIndex = (int)byteTemp2;
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210190_14));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_uart_stopbits, ref byteTemp2);
+                    this.comboBox6.SelectedIndex = byteTemp2;
                 } //end if
 
                 if (GlobalCmnVar.ContainsBritetoName(M_BritetoName, GlobalConst.FTN_ComParityCheck_GetAndSetStyle__04_RIsN_WIsN_SupportIsN) == false)
                 {
                     //PARA_uart_parity
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210190_15);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_uart_parity, ref byteTemp2);
-                    this.cmbParitySelecttion.SelectedIndex = (int)byteTemp2;
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210190_15));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_uart_parity, ref byteTemp2);
+                    this.cmbParitySelecttion.SelectedIndex = byteTemp2;
                 } //end if
 
                 if (GlobalCmnVar.ContainsBritetoName(
                         M_BritetoName, GlobalConst.FTN_ComFlowControl_GetAndSetStyle__04_RIsN_WIsN_SupportIsN) == false)
                 {
                     //PARA_uart_flow_mode
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210190_16);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_uart_flow_mode, ref byteTemp2);
-                    sTempFunc1 = byteTemp2.ToString();
-                    iTempFunc2 = GlobalDalnerixVar.ItemValue2ItemIndex(sTempFunc1,
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210190_16));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_uart_flow_mode, ref byteTemp2);
+                    iTempItemIndex = GlobalDalnerixVar.ItemValue2ItemIndex(byteTemp2.ToString(),
                         GlobalDalnerixVar.Handshaking_Values,
-                        GlobalDalnerixVar.Handshaking_ItemIndexs, ref iTempFunc3);
-                    if (iTempFunc3 == 1)
+                        GlobalDalnerixVar.Handshaking_ItemIndexs, ref iTempFound);
+                    if (iTempFound == 1)
                     {
-                        this.cmbHandshaking.SelectedIndex = iTempFunc2;
+                        this.cmbHandshaking.SelectedIndex = iTempItemIndex;
                     }
                 }
 
-                sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                    GlobalLangVar.SLang_All_00210218_11);
-                SetTip1(sTempFunc1);
-                kicd.GetVal(kdw8l, Command_Key.PARA_character_code_page, ref byteTemp2);
+                SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                    GlobalLangVar.SLang_All_00210218_11));
+                M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_character_code_page, ref byteTemp2);
                 // Given an empty caption and a device value, GetCodeTableIndex returns the caption
                 // to show, which is the reverse of the call in btnOK.
                 this.cmbCodepage.Text = printer.GetCodeTableIndex("", byteTemp2.ToString());
 
-                sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                    GlobalLangVar.SLang_All_00210294_11);
-                SetTip1(sTempFunc1);
-                kicd.GetVal(kdw8l, Command_Key.PARA_international_character, ref byteTemp2);
-                this.cmbInternatCharSet.SelectedIndex = (int)byteTemp2;
+                SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                    GlobalLangVar.SLang_All_00210294_11));
+                M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_international_character, ref byteTemp2);
+                this.cmbInternatCharSet.SelectedIndex = byteTemp2;
 
                 if (GlobalCmnDalnerixVar.CurrBriteto.Permission_9999020101__MasterSwitch_Cut__Type !=
                     GlobalConstVar.CV_PmsRes_9999020101__MasterSwitch_Cut__02_IsN)
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210333_11);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_cut_enable, ref byteTemp2);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210333_11));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_cut_enable, ref byteTemp2);
                     this.checkBox1.Checked = byteTemp2 == 1;
                     // Cover cut and power-on cut are read only when cutting is on. Otherwise the
                     // radio buttons keep whatever they showed before.
                     if (byteTemp2 == 1)
                     {
-                        sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16,
-                            "{0}", GlobalLangVar.SLang_All_00210165_11);
-                        SetTip1(sTempFunc1);
-                        kicd.GetVal(kdw8l, Command_Key.PARA_cover_cut, ref byteTemp2);
+                        SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16,
+                            "{0}", GlobalLangVar.SLang_All_00210165_11));
+                        M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_cover_cut, ref byteTemp2);
                         if (byteTemp2 == 1)
                         {
                             this.radioButton1.Checked = true;
@@ -1812,10 +1766,9 @@ namespace BRITETO.Printer.Settings
                             this.radioButton2.Checked = true;
                         }
 
-                        sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16,
-                            "{0}", GlobalLangVar.SLang_All_00210334_11);
-                        SetTip1(sTempFunc1);
-                        kicd.GetVal(kdw8l, Command_Key.PARA_poweron_cut, ref byteTemp2);
+                        SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16,
+                            "{0}", GlobalLangVar.SLang_All_00210334_11));
+                        M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_poweron_cut, ref byteTemp2);
                         if (byteTemp2 == 1)
                         {
                             this.radioButton4.Checked = true;
@@ -1828,11 +1781,10 @@ namespace BRITETO.Printer.Settings
                 } //End if
 
 
-                sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                    GlobalLangVar.SLang_All_00210335_11);
-                SetTip1(sTempFunc1);
-                kicd.GetVal(kdw8l, Command_Key.PARA_auto_line_feed, ref byteTemp2);
-                this.comboBox7.SelectedIndex = (int)byteTemp2;
+                SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                    GlobalLangVar.SLang_All_00210335_11));
+                M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_auto_line_feed, ref byteTemp2);
+                this.comboBox7.SelectedIndex = byteTemp2;
 
                 if (GlobalCmnDalnerixVar.CurrBriteto.Permission_9999020101__MasterSwitch_Cut__Type !=
                     GlobalConstVar.CV_PmsRes_9999020101__MasterSwitch_Cut__02_IsN)
@@ -1841,44 +1793,40 @@ namespace BRITETO.Printer.Settings
                             GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","),
                             GlobalConst.FTN_Buzzer_AllPara_OfTemp1__SupportStyle__02_IsN) == false)
                     {
-                        sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                            GlobalLangVar.SLang_All_00210306_11);
-                        SetTip1(sTempFunc1);
+                        SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                            GlobalLangVar.SLang_All_00210306_11));
                         // This reads the same four bytes the save sends, in the same order. The
                         // buffer length is passed as the expected size.
-                        kicd.GetVal(kdw8l, Command_Key.PARA_cut_buzzer_enable, ref cmdTemp, (byte)cmdTemp.Length);
-                        checkBox2.Checked = (cmdTemp[0] == 1);
-                        txtBeepTimes.Text = cmdTemp[1].ToString();
-                        txtBeepingTime.Text = cmdTemp[2].ToString();
-                        txtTimeForStopBeeping.Text = cmdTemp[3].ToString();
+                        M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_cut_buzzer_enable, ref cutBuzzerTemp, (byte)cutBuzzerTemp.Length);
+                        checkBox2.Checked = (cutBuzzerTemp[0] == 1);
+                        txtBeepTimes.Text = cutBuzzerTemp[1].ToString();
+                        txtBeepingTime.Text = cutBuzzerTemp[2].ToString();
+                        txtTimeForStopBeeping.Text = cutBuzzerTemp[3].ToString();
                     }
                 }
 
                 if (M_ToGet_Resolution)
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210262_13);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_dpi, ref byteTemp2);
-                    this.comboBox9.SelectedIndex = (int)byteTemp2;
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210262_13));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_dpi, ref byteTemp2);
+                    this.comboBox9.SelectedIndex = byteTemp2;
                 }
 
 
-                sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                    GlobalLangVar.SLang_All_00210220_11);
-                SetTip1(sTempFunc1);
-                kicd.GetVal(kdw8l, Command_Key.PARA_usb_interface_select, ref byteTemp2);
-                this.comboBox10.SelectedIndex = (int)byteTemp2;
+                SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                    GlobalLangVar.SLang_All_00210220_11));
+                M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_usb_interface_select, ref byteTemp2);
+                this.comboBox10.SelectedIndex = byteTemp2;
 
                 if (GlobalCmnDalnerixVar.CurrBriteto.Permission_Set_CommPort_SetIsN == false)
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210130_11);
-                    SetTip1(sTempFunc1);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210130_11));
                     //TP585L
                     if (GlobalConst.PortSetting_TP585L.Contains("," + printer.ModelName + ","))
                     {
-                        kicd.GetVal(kdw8l, Command_Key.PARA_com_port_select, ref byteTemp2);
+                        M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_com_port_select, ref byteTemp2);
 
                         // A device value of 4 selects the first item and anything else selects the
                         // second, which mirrors the save mapping.
@@ -1886,15 +1834,13 @@ namespace BRITETO.Printer.Settings
                     }
                     else
                     {
-                        kicd.GetVal(kdw8l, Command_Key.PARA_com_port_select, ref byteTemp2);
-                        ComboBoxItem tmpItem;
-                        int tmpi;
+                        M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_com_port_select, ref byteTemp2);
                         // This selects the item whose Value equals the device byte. If no item
                         // matches, the selection stays as it was.
-                        for (tmpi = 0; tmpi < this.cbxCommPort.Items.Count; tmpi++)
+                        for (int tmpi = 0; tmpi < this.cbxCommPort.Items.Count; tmpi++)
                         {
-                            tmpItem = this.cbxCommPort.Items[tmpi] as ComboBoxItem;
-                            if (tmpItem.Value == (int)byteTemp2)
+                            ComboBoxItem tmpItem = this.cbxCommPort.Items[tmpi] as ComboBoxItem;
+                            if (tmpItem.Value == byteTemp2)
                             {
                                 this.cbxCommPort.SelectedIndex = tmpi;
                             }//End if
@@ -1906,19 +1852,17 @@ namespace BRITETO.Printer.Settings
 
                 if (GlobalCmnVar.ContainsBritetoName(M_BritetoName, GlobalConst.FTN_BuzzerSwitch_OfTemp1__SupportStyle__02_IsN) == false)
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210133_11);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_buzzer_enable, ref byteTemp2);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210133_11));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_buzzer_enable, ref byteTemp2);
                     this.checkBox3.Checked = byteTemp2 == 1;
                 }
 
                 if (GlobalCmnVar.ContainsBritetoName(M_BritetoName, GlobalConst.FTN_BuzzerSoundVolume_OfTemp1__SupportStyle__02_IsN) == false)
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210310_11);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_buzzer_volum, ref byteTemp2);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210310_11));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_buzzer_volum, ref byteTemp2);
                     // Device volume 1 selects index 0. A device value of 0 gives -1, which clears
                     // the selection.
                     this.comboBox4.SelectedIndex = byteTemp2 - 1;
@@ -1928,24 +1872,22 @@ namespace BRITETO.Printer.Settings
                      GlobalConstVar.CV_PmsRes_0132000001__SavePaperBack_GetAndSet__01_RIsY_WIsY) &&
                     (this.ToDoRead_SavePaperBack == true))
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210114_11);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_paper_reduce_mode, ref byteTemp2);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210114_11));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_paper_reduce_mode, ref byteTemp2);
 
                     System.Collections.Generic.Dictionary<string, string>
                         dictForSavePaperBack = new System.Collections.Generic.Dictionary<string, string>();
 
                     GlobalCmnDalnerixVar.CurrBriteto.GetSavePaperBackInfo(ref dictForSavePaperBack);
 
-                    sTempChose = byteTemp2 + "";
                     // The reverse lookup selects the matching caption. An unknown device value
                     // leaves the box unchanged.
-                    sTempResolution = GlobalCmnDalnerixVar.DictValue2Caption(sTempChose, dictForSavePaperBack,
-                        ref iTempFunc3);
-                    if (iTempFunc3 == 1)
+                    sTempCaption = GlobalCmnDalnerixVar.DictValue2Caption(byteTemp2.ToString(), dictForSavePaperBack,
+                        ref iTempFound);
+                    if (iTempFound == 1)
                     {
-                        GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbSavePaperBack, sTempResolution);
+                        GlobalCmnDalnerixVar.SetComboBoxItemByText(this.cmbSavePaperBack, sTempCaption);
                     }
                 }
 
@@ -1953,7 +1895,7 @@ namespace BRITETO.Printer.Settings
                 if ((GlobalCmnVar.ContainsBritetoName(M_BritetoName, GlobalConst.TP585LFontSetting) == true) &&
                     (isSetFont == true))
                 {
-                    kicd.GetVal(kdw8l, Command_Key.PARA_Font_Set, ref byteTemp2);
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_Font_Set, ref byteTemp2);
                     this.comboBox3.SelectedIndex = byteTemp2;
                 }
 
@@ -1963,27 +1905,25 @@ namespace BRITETO.Printer.Settings
                      GlobalConstVar.CV_PmsRes_0136000001__FeedAfterPrint_SupportStyle__01_IsY) &&
                     (this.ToDoRead_FeedAfterPrint == true))
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210122_11);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_feed_after_print, ref shotTemp2);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210122_11));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_feed_after_print, ref shortTemp2);
                     // This is integer division. A device value of 24 shows as 3, but 30 also shows
                     // as 3, so a value that is not a multiple of 8 is rounded down. Saving it
                     // again writes 24.
-                    this.txtFeedAfterPrint.Text = (shotTemp2 / 8).ToString();
+                    this.txtFeedAfterPrint.Text = (shortTemp2 / 8).ToString();
                 }
 
                 if ((GlobalCmnDalnerixVar.CurrBriteto.Permission_0131000001__StartPageprtPosition_SupportStyle__Type ==
                      GlobalConstVar.CV_PmsRes_0131000001__StartPageprtPosition_SupportStyle__01_IsY) &&
                     (this.ToDoRead_StartPageprtPosition == true))
                 {
-                    sTempFunc1 = GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
-                        GlobalLangVar.SLang_All_00210124_11);
-                    SetTip1(sTempFunc1);
-                    kicd.GetVal(kdw8l, Command_Key.PARA_position_to_print, ref shotTemp2);
+                    SetTip1(GlobalCmnVar.StringFullReplace(GlobalLangVar.SLang_All_00210207_16, "{0}",
+                        GlobalLangVar.SLang_All_00210124_11));
+                    M_KeyCommand.GetVal(M_KeyArea, Command_Key.PARA_position_to_print, ref shortTemp2);
                     // The same factor of eight is used as when writing. A device value of 144
                     // shows as 18.
-                    this.txtStartPageprtPosition.Text = (shotTemp2 / 8).ToString();
+                    this.txtStartPageprtPosition.Text = (shortTemp2 / 8).ToString();
                 }
 
 
@@ -2076,13 +2016,13 @@ namespace BRITETO.Printer.Settings
 
                 // The beep time and the pause are clamped to 1..64: 100 becomes 64 and 0 becomes
                 // 1.
-                if (int.Parse((txtBeepingTime.Text.Trim())) > 64)
+                if (int.Parse(txtBeepingTime.Text.Trim()) > 64)
                 {
                     this.txtBeepingTime.Text = "64";
                     return;
                 }
 
-                if (int.Parse((txtBeepingTime.Text.Trim())) < 1)
+                if (int.Parse(txtBeepingTime.Text.Trim()) < 1)
                 {
                     this.txtBeepingTime.Text = "1";
                     return;
@@ -2196,7 +2136,7 @@ namespace BRITETO.Printer.Settings
             // The timer is switched off first, so each Act_DoRead leads to exactly one read.
             this.tmGet.Enabled = false;
             SetShow_Part_BeforeGet();
-            button1_Click(null, null);
+            ReadAllParameters();
         }
 
         private void btnGet_Click(object sender, EventArgs e)
