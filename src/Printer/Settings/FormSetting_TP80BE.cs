@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 
 namespace BRITETO.Printer.Settings
 {
@@ -14,22 +13,18 @@ namespace BRITETO.Printer.Settings
         /// below are all keyed on printer.ModelName.
         /// </summary>
         BasePrinter printer;
-        Command_Key kicd;
+        Command_Key M_KeyCommand;
         PrinterGDS P_GDS;
-        bool owd8f;
-        byte[] bCMD;
-        int iRL;
 
 
         private bool M_ToGet_PaperMode;
         private bool M_ToSet_PaperMode;
-        private bool isInitCutter;
         private bool isNewCutterMode;
 
         /// <summary>
         /// The parameter area of the keys: 0 (factory) in factory mode, else 1 (user).
         /// </summary>
-        byte kdw8l = 1;
+        byte M_KeyArea = 1;
 
         /// <summary>
         /// Whether each serial setting is read and written; InitLanguage_SetShow_Com sets them.
@@ -224,17 +219,17 @@ namespace BRITETO.Printer.Settings
 
 
         /// <summary>
-        /// In the order of FormSetting_TP585's: the firmware version decides the cutter mode
-        /// before Init1 and InitLanguage_SetShow build the pages.
+        /// The firmware version decides the cutter mode before Init1 and InitLanguage_SetShow
+        /// build the pages.
         /// </summary>
         public FormSetting_TP80BE(BasePrinter tmpfPrinter)
         {
             InitializeComponent();
             this.printer = tmpfPrinter;
-            this.kicd = new Command_Key(tmpfPrinter);
+            this.M_KeyCommand = new Command_Key(tmpfPrinter);
             this.P_GDS = new PrinterGDS(tmpfPrinter);
 
-            kdw8l = GlobalConst.IsFactory == true ? (byte)0 : (byte)1;
+            M_KeyArea = GlobalConst.IsFactory == true ? (byte)0 : (byte)1;
 
             isNewCutterMode = printer.MoreVersionESC("2.0.28");
 
@@ -265,7 +260,7 @@ namespace BRITETO.Printer.Settings
 
         /// <summary>
         /// Lays out the rows of the "Other" and buzzer pages, then sizes tabcA and the form to the
-        /// tallest shown page, as FormSetting_TP585's does.
+        /// tallest shown page.
         /// </summary>
         void SetShow_FormWidthOrOther_ParaSetDynamicA()
         {
@@ -354,7 +349,6 @@ namespace BRITETO.Printer.Settings
 
 
 
-
         /// <summary>
         /// Decides which tab pages and buttons are shown for the current printer. Hiding happens
         /// first and model-specific showing after, so a model in an AD list gets page B back even
@@ -362,9 +356,9 @@ namespace BRITETO.Printer.Settings
         /// </summary>
         private void Init1(string tmpfBritetoName)
         {
-            // Flag0001 means page B may stay visible. It is false unless the permission value
+            // tmpTabBVisible means page B may stay visible. It is false unless the permission value
             // matches or the build runs in debug.
-            Boolean Flag0001 = false;
+            Boolean tmpTabBVisible = false;
 
 
 
@@ -374,19 +368,19 @@ namespace BRITETO.Printer.Settings
                 if (GlobalCmnDalnerixVar.CurrBriteto.Permission_9902010002__FormSetting_UserParaBVisible__Type == GlobalConstVar.CV_PmsRes_9902010002__FormSetting_TabBVisible__01_IsY)
                 {
                     //预留现场单独处理。
-                    Flag0001 = true;
+                    tmpTabBVisible = true;
                 }
                 else
                 {
                     //一般发通用版。
-                    Flag0001 = false;
+                    tmpTabBVisible = false;
                 }
 
                 //Debug状态下允许设置，防止影响到调试。
                 if (GlobalUtilityVar.GIsDebug)
                 {
                     // In debug, page B is always left visible, whatever the permission says.
-                    Flag0001 = true;
+                    tmpTabBVisible = true;
                 }
             }
 
@@ -399,7 +393,7 @@ namespace BRITETO.Printer.Settings
 
 
             //---------------------------------------------------------------------------------------
-            if (Flag0001 == false) { GlobalCmnVar.SetTabControlPageVisible(tabcA, tabpUserParaB, false); }
+            if (tmpTabBVisible == false) { GlobalCmnVar.SetTabControlPageVisible(tabcA, tabpUserParaB, false); }
 
 
 
@@ -412,7 +406,7 @@ namespace BRITETO.Printer.Settings
             }
 
             // The three AD blocks below do the same thing for different model lists. A model in
-            // any of them gets page B and the threshold controls, even if Flag0001 was false.
+            // any of them gets page B and the threshold controls, even if tmpTabBVisible was false.
             if (GlobalCmnVar.ContainsBritetoName(GlobalCmnDalnerixVar.ModelName2ModelName("," + printer.ModelName + ","), GlobalConst.FormConfigurationPrinting_AD_POS80K))//POS80K
             {
                 GlobalCmnVar.SetTabControlPageVisible(tabcA, tabpUserParaB, true);
@@ -489,18 +483,11 @@ namespace BRITETO.Printer.Settings
         public void InitLanguage_SetShow_Com(string tmpfBritetoName)
         {
 
+            // Hides the whole COM page when Get_tabpUserParaComm_Visible returns false. The
+            // per-setting flags below are still set either way.
+            if (!Get_tabpUserParaComm_Visible())
             {
-                Boolean Flag0001 = false;
-
-                // Hides the whole COM page when Get_tabpUserParaComm_Visible returns false. The
-                // per-setting flags below are still set either way.
-                Flag0001 = Get_tabpUserParaComm_Visible();
-
-                if (Flag0001 == false)
-                {
-                    GlobalCmnVar.SetTabControlPageVisible(tabcA, tabpUserParaA, false);
-                }
-                else { }
+                GlobalCmnVar.SetTabControlPageVisible(tabcA, tabpUserParaA, false);
             }
 
 
