@@ -333,7 +333,6 @@ namespace BRITETO.Printer
         {
             byte[] tmpHead = Command_Key.GetHead("dlpacket");
             byte[] tmpFrame;
-            ushort tmpCrc;
 
             RaiseNotice(DownloadNoticeEventType.WhatWeShouldDo, tmpfTotal, 0, "");
             for (int i = 0; i < tmpfPackets.Count; i++)
@@ -348,8 +347,7 @@ namespace BRITETO.Printer
                 PutUShort(tmpFrame, tmpHead.Length + 2, tmpfTotal);
                 PutUShort(tmpFrame, tmpHead.Length + 4, tmpfPackets[i].Length);
                 tmpfPackets[i].CopyTo(tmpFrame, tmpHead.Length + 6);
-                tmpCrc = Crc16(tmpfPackets[i]);
-                PutUShort(tmpFrame, tmpFrame.Length - 2, tmpCrc);
+                PutUShort(tmpFrame, tmpFrame.Length - 2, Crc16(tmpfPackets[i]));
                 WriteData(tmpFrame, tmpFrame.Length);
                 if (!ReadAck(0, "packet " + (i + 1)))
                 {

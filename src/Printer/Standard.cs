@@ -218,7 +218,6 @@ namespace BRITETO.Printer
         /// DEBUG case.
         /// </summary>
         private static String[] DemoSupportPrinterList = null;
-        private static String[] TempSupportPrinterList = null;
         /// <summary>
         /// This field and the nullable list fields that follow are filled lazily by their GetPrts_
         /// getters. They are null before the first call.
@@ -289,8 +288,8 @@ namespace BRITETO.Printer
         }
         internal static String[] GetPrts_CBX_SupportPrinterList()
         {
-            String[] l_priteform_target = null;
-            String[] l_priteform_temp_name_list = null;
+            String[] l_target_list = null;
+            String[] l_test_name_list = null;
             int l_int_count;
             int l_int_to;
             int i;
@@ -299,24 +298,24 @@ namespace BRITETO.Printer
             if (GlobalUtilityVar.GIsDebug)
             {
                 // The first entry is a separator marker, not a model name. It is added to the list
-                // like the rest in debug builds, so a consumer may display it or try to select it.
-                l_priteform_temp_name_list = new String[] { "----test(from code____x)----", 
+                // like the rest in debug mode, so a consumer may display it or try to select it.
+                l_test_name_list = new String[] { "----test(from code____x)----", 
                                     "TP808"
                             };
             }
 
-            // The count covers only the non-null sources, so the target array is exact. In release
-            // builds the temp list stays null and the result is a copy of CBXSupportPrinterList
-            // alone.
+            // The count covers only the non-null sources, so the target array is exact. Without
+            // debug mode the test name list stays null and the result is a copy of
+            // CBXSupportPrinterList alone.
             l_int_count = 0;
             if (null != Standard.CBXSupportPrinterList)
                 l_int_count += Standard.CBXSupportPrinterList.Length;
-            if (null != l_priteform_temp_name_list)
-                l_int_count += l_priteform_temp_name_list.Length;
+            if (null != l_test_name_list)
+                l_int_count += l_test_name_list.Length;
 
             // This is a fresh array on every call. Callers can change their copy without affecting
             // CBXSupportPrinterList or other callers.
-            l_priteform_target = new String[l_int_count];
+            l_target_list = new String[l_int_count];
 
             // The brand's own models are copied first, then the debug test names, so the real
             // models keep their positions at the top.
@@ -325,23 +324,23 @@ namespace BRITETO.Printer
             {
                 for (i = 0; i < Standard.CBXSupportPrinterList.Length; i++)
                 {
-                    l_priteform_target[l_int_to++] = Standard.CBXSupportPrinterList[i];
+                    l_target_list[l_int_to++] = Standard.CBXSupportPrinterList[i];
                 }
             }
-            if (null != l_priteform_temp_name_list)
+            if (null != l_test_name_list)
             {
-                for (i = 0; i < l_priteform_temp_name_list.Length; i++)
+                for (i = 0; i < l_test_name_list.Length; i++)
                 {
-                    l_priteform_target[l_int_to++] = l_priteform_temp_name_list[i];
+                    l_target_list[l_int_to++] = l_test_name_list[i];
                 }
             }
 
-            return l_priteform_target;
+            return l_target_list;
         }
         internal static String[] GetPrts_Deli_SupportPrinterList()
         {
-            String[] l_priteform_target = null;
-            String[] l_priteform_temp_name_list = null;
+            String[] l_target_list = null;
+            String[] l_test_name_list = null;
             int l_int_count;
             int l_int_to;
             int i;
@@ -352,7 +351,7 @@ namespace BRITETO.Printer
                 // These are debug-only names appended after the Deli and BRITETO models. Names
                 // that repeat entries in other lists are kept as they are, with no removal of
                 // repeats.
-                l_priteform_temp_name_list = new String[] { "----test(from code____x)----", 
+                l_test_name_list = new String[] { "----test(from code____x)----", 
                                     "HM-C120(M11) TestBriteto01", "testprt01", "testprt02", "testprt03", "BRITETO650", "ELGIN i9", "ELGIN i7", "ELGIN i8", 
                                     "TP582S", GlobalPrintConst.GetDef__CModelName_TP582S__TP201C(),
                                     GlobalPrintConst.GetDef__CModelName_KP806PLUS__Forky88(),
@@ -365,7 +364,7 @@ namespace BRITETO.Printer
             l_int_count = 0;
             if (null != DeliSupportPrinterList)
                 l_int_count += DeliSupportPrinterList.Length;
-            // Counting uses the same debug test as the copy step. In release builds this Deli
+            // Counting uses the same debug test as the copy step. Without debug mode this Deli
             // helper is never reached, because the switch returns DeliSupportPrinterList directly
             // when not in debug.
             if (GlobalUtilityVar.GIsDebug && null != GetPrts_BRITETOSupportPrinterList())
@@ -375,18 +374,18 @@ namespace BRITETO.Printer
                 // null. Removing the 1 without removing the separator overflows the array.
                 l_int_count += (1 + GetPrts_BRITETOSupportPrinterList().Length);
             }
-            if (null != l_priteform_temp_name_list)
-                l_int_count += l_priteform_temp_name_list.Length;
+            if (null != l_test_name_list)
+                l_int_count += l_test_name_list.Length;
 
             // This is a new array per call, sized exactly from the count above.
-            l_priteform_target = new String[l_int_count];
+            l_target_list = new String[l_int_count];
 
             l_int_to = 0;
             if (null != DeliSupportPrinterList)
             {
                 for (i = 0; i < DeliSupportPrinterList.Length; i++)
                 {
-                    l_priteform_target[l_int_to++] = DeliSupportPrinterList[i];
+                    l_target_list[l_int_to++] = DeliSupportPrinterList[i];
                 }
             }
             // The condition here must match the counting condition exactly. If one changes without
@@ -395,21 +394,21 @@ namespace BRITETO.Printer
             {
                 // This marker entry sits between the Deli models and the BRITETO models so they
                 // can be told apart in a debug list. Its slot is counted by the "1 +" above.
-                l_priteform_target[l_int_to++] = "----test(from BRITETOSupportPrinterList____x)----";
+                l_target_list[l_int_to++] = "----test(from BRITETOSupportPrinterList____x)----";
                 for (i = 0; i < GetPrts_BRITETOSupportPrinterList().Length; i++)
                 {
-                    l_priteform_target[l_int_to++] = GetPrts_BRITETOSupportPrinterList()[i];
+                    l_target_list[l_int_to++] = GetPrts_BRITETOSupportPrinterList()[i];
                 }
             }
-            if (null != l_priteform_temp_name_list)
+            if (null != l_test_name_list)
             {
-                for (i = 0; i < l_priteform_temp_name_list.Length; i++)
+                for (i = 0; i < l_test_name_list.Length; i++)
                 {
-                    l_priteform_target[l_int_to++] = l_priteform_temp_name_list[i];
+                    l_target_list[l_int_to++] = l_test_name_list[i];
                 }
             }
 
-            return l_priteform_target;
+            return l_target_list;
         }
         internal static String[] GetPrts_EC_T8080E_SupportPrinterList()
         {
@@ -518,10 +517,10 @@ namespace BRITETO.Printer
                 UpDataSpeedTest_SupportPrinterList = new String[] { GlobalPrintConst.GetDef__CModelName_1075() };
             return UpDataSpeedTest_SupportPrinterList;
         }
-        internal static String[] GetPrts_BRITETO_SupportPrinterList()
+        internal static String[] GetPrts_BRITETO_SupportPrinterList_WithDebugNames()
         {
-            String[] l_priteform_target = null;
-            String[] l_priteform_temp_name_list = null;
+            String[] l_target_list = null;
+            String[] l_test_name_list = null;
             int l_int_count;
             int l_int_to;
             int i;
@@ -531,7 +530,7 @@ namespace BRITETO.Printer
             {
                 // These are debug-only names appended to the BRITETO list. Entries are copied as
                 // listed, so any name given twice shows up twice in the result.
-                l_priteform_temp_name_list = new String[] { "----test----", 
+                l_test_name_list = new String[] { "----test----", 
                                     "HM-C120(M11) TestBriteto01", "testprt01", "testprt02", "testprt03", "BRITETO650", "ELGIN i9", "ELGIN i7", "TP582S", 
                                     "DL-X1", "DL-X2", "DL-X3", "DL-X4", GlobalPrintConst.GetDef__CModelName_TP582S__TP201C(), GlobalPrintConst.GetDef__CModelName_KP806PLUS__Forky88(),
                                     GlobalPrintConst.GetDef__CModelName_TP808__MM8080(),GlobalPrintConst.GetDef__CModelName_2063(),GlobalPrintConst.GetDef__CModelName_2062(),"A5",
@@ -545,32 +544,32 @@ namespace BRITETO.Printer
             l_int_count = 0;
             if (null != GetPrts_BRITETOSupportPrinterList())
                 l_int_count += GetPrts_BRITETOSupportPrinterList().Length;
-            if (null != l_priteform_temp_name_list)
-                l_int_count += l_priteform_temp_name_list.Length;
+            if (null != l_test_name_list)
+                l_int_count += l_test_name_list.Length;
 
             // This is a fresh array on every call. The BRITETO source arrays are never handed out
             // from this method.
-            l_priteform_target = new String[l_int_count];
+            l_target_list = new String[l_int_count];
 
             l_int_to = 0;
-            // The BRITETO models come first and the debug names after them. In release builds
+            // The BRITETO models come first and the debug names after them. Without debug mode
             // only the models are copied.
             if (null != GetPrts_BRITETOSupportPrinterList())
             {
                 for (i = 0; i < GetPrts_BRITETOSupportPrinterList().Length; i++)
                 {
-                    l_priteform_target[l_int_to++] = GetPrts_BRITETOSupportPrinterList()[i];
+                    l_target_list[l_int_to++] = GetPrts_BRITETOSupportPrinterList()[i];
                 }
             }
-            if (null != l_priteform_temp_name_list)
+            if (null != l_test_name_list)
             {
-                for (i = 0; i < l_priteform_temp_name_list.Length; i++)
+                for (i = 0; i < l_test_name_list.Length; i++)
                 {
-                    l_priteform_target[l_int_to++] = l_priteform_temp_name_list[i];
+                    l_target_list[l_int_to++] = l_test_name_list[i];
                 }
             }
 
-            return l_priteform_target;
+            return l_target_list;
         }
         internal static String[] SupportPrinterList
         {
@@ -578,7 +577,7 @@ namespace BRITETO.Printer
             {
                 #region 测试........
                 // This block runs before the brand switch on every read of SupportPrinterList in
-                // debug builds, whatever brand is configured.
+                // debug mode, whatever brand is configured.
                 if (GlobalUtilityVar.GIsDebug)
                 {
                     // This four-slot array holds only nulls. It stays that way when the debug file
@@ -666,7 +665,7 @@ namespace BRITETO.Printer
                     case OemCompany.DALNERIX_TP806BM: return DALNERIX_TP806BMSupportPrinterList;
                     // The TY brand maps to the Multipurpose list, not to a list of its own name.
                     case OemCompany.TY: return MultipurposeSupportPrinterList;
-                    // The CBX brand gets a merged copy, which adds test names in debug builds, not
+                    // The CBX brand gets a merged copy, which adds test names in debug mode, not
                     // the static array.
                     case OemCompany.CBX: return GetPrts_CBX_SupportPrinterList();
                     case OemCompany.POSLAB: return POSLABSupportPrinterList;
@@ -684,9 +683,10 @@ namespace BRITETO.Printer
                     case OemCompany.OXHOO: return OXHOOSupportPrinterList;
                     case OemCompany.JANZ: return JANZSupportPrinterList;
                     case OemCompany.YUNSUN: return YUNSUNSupportPrinterList;
-                    // Only debug builds get the merged Deli list with the BRITETO models and test
-                    // names. Release builds get the plain static array. Callers can receive that
-                    // array itself, so writing into the result changes it for every later caller.
+                    // Only debug mode gets the merged Deli list with the BRITETO models and test
+                    // names. Without debug mode the result is the plain static array. Callers can
+                    // receive that array itself, so writing into the result changes it for every
+                    // later caller.
                     case OemCompany.Deli: return GlobalUtilityVar.GIsDebug ? GetPrts_Deli_SupportPrinterList() : DeliSupportPrinterList;
                     case OemCompany.DeliPOS: return DeliPOSSupportPrinterList;
                     case OemCompany.DuraPos: return DuraPosSupportPrinterList;
@@ -971,12 +971,12 @@ namespace BRITETO.Printer
                     // to decide which list to copy.
                     case OemCompany.AfterSales:
                         BRITETOSupportPrinterList_Style_Type = GlobalConstVar.CV_BRITETOSupportPrinterList_Style__01_DalnerixFactory;
-                        return GetPrts_BRITETO_SupportPrinterList();
+                        return GetPrts_BRITETO_SupportPrinterList_WithDebugNames();
                 }
                 // Brands with no case of their own fall through to this list. That covers the
-                // BRITETO brand itself, which is not named in the switch. In debug builds the
+                // BRITETO brand itself, which is not named in the switch. In debug mode the
                 // returned copy also carries the test entries.
-                return GetPrts_BRITETO_SupportPrinterList();
+                return GetPrts_BRITETO_SupportPrinterList_WithDebugNames();
                 #endregion
             }
         }

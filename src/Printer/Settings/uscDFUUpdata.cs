@@ -24,17 +24,15 @@ namespace BRITETO.Printer.Settings
 		private System.Threading.Thread downloadThread;
 		public BasePrinter printer;
 		private PrinterGDS	M_BritetoGdsObj;
-		private Command_Key	M_BritetoCommandKeyObj;
 		private bool ok;
-        private int tempTotal;
-        private int tempNo;
-        private int tempInc;
-        private int PackageCount;
+        private int M_PacketsSinceRefresh;
+        private int M_RefreshInterval;
+        private int M_PacketCount;
 
         private bool isShowErr = false;
 
         public string DownFileType = "DFU";
-        private string sFI = "";
+        private string M_FileInformation = "";
 
         private int Cmn_ReadResponseInHead_Before_Delay_Min;
         private int Cmn_ReadResponseInHead_Before_Delay_Max;
@@ -107,7 +105,6 @@ namespace BRITETO.Printer.Settings
 		{
 			printer = p;
 			M_BritetoGdsObj = new PrinterGDS(p);
-			M_BritetoCommandKeyObj = new Command_Key(p);
 
             // Init1 must run before InitLanguage, because the label text includes the default set
             // by Init1.
@@ -122,7 +119,7 @@ namespace BRITETO.Printer.Settings
         public void OnGetFileInformation()
         {
             if (GetFileInformation != null)
-                GetFileInformation(sFI);
+                GetFileInformation(M_FileInformation);
         }
         #endregion
 
@@ -139,7 +136,7 @@ namespace BRITETO.Printer.Settings
         /// </summary>
         public bool CheckBritetoMachineCode(string tmpfBritetoFirmwareUptFile,ref string tmpfTip1)
         {
-            bool		tmpfResult = true;
+            bool		tmpResult = true;
             tmpfTip1 = "";
 
             byte[] tmpInfo = null;
@@ -148,10 +145,8 @@ namespace BRITETO.Printer.Settings
             int tmpi_Pos = 0;
             int tmpi_Len = 0;
 
-            string str_Info = "";
-            string str_curBriteto = "";
-
-            bool tmpb_Check = true;
+            string tmpFileMachineCode = "";
+            string tmpPrinterMachineCode = "";
 
             if (GlobalCmnVar.ContainsBritetoName(printer.ModelName, GlobalConst.FTN_BritetoFirmwareUpt_File_ToOpen__01_IsY))   //大部分打印机要打开升级文件
             {
@@ -171,13 +166,13 @@ namespace BRITETO.Printer.Settings
                             // past Pos plus Len bytes. With Pos 16 and Len 8, 25 bytes are read.
                             tmpLen = tmpi_Pos + 1 + tmpi_Len;
 
-                            // A file shorter than that leaves str_Info empty. That fails the check
-                            // below when the model requires a match.
+                            // A file shorter than that leaves tmpFileMachineCode empty. That fails
+                            // the check below when the model requires a match.
                             if (stream.Length >= tmpLen)
                             {
                                 tmpInfo = new byte[tmpLen];
                                 stream.Read(tmpInfo, 0, tmpLen);
-                                str_Info = GlobalCmnVar.BytesToStr_ByAscii(tmpInfo, tmpi_Pos, tmpi_Len);
+                                tmpFileMachineCode = GlobalCmnVar.BytesToStr_ByAscii(tmpInfo, tmpi_Pos, tmpi_Len);
                             }
                         }
                     }
@@ -189,11 +184,11 @@ namespace BRITETO.Printer.Settings
                 }
             }
 
-            // The printer is queried even when the file was not opened, so str_Info may be empty
-            // while str_curBriteto is filled.
+            // The printer is queried even when the file was not opened, so tmpFileMachineCode may
+            // be empty while tmpPrinterMachineCode is filled.
             if (GlobalCmnVar.ContainsBritetoName(printer.ModelName, GlobalConst.FTN_BritetoFirmwareUpt_File_BritetoMachineCode__01_IsY))
             {
-                str_curBriteto = M_BritetoGdsObj.GetVal(PrinterGDS.PARA_get_mach);
+                tmpPrinterMachineCode = M_BritetoGdsObj.GetVal(PrinterGDS.PARA_get_mach);
             }
 
             #region
@@ -201,21 +196,19 @@ namespace BRITETO.Printer.Settings
             // true whatever was read.
             if (GlobalCmnVar.ContainsBritetoName(printer.ModelName, GlobalConst.FTN_BritetoFirmwareUpt_BritetoMachineCode_Check__01_IsY))
             {
-                tmpb_Check = false;
-                tmpfResult = false;
+                tmpResult = false;
 
                 // Both the code read from the file and the code read from the printer must be
                 // non-empty and equal. Two empty values never count as a match.
-                if (!string.IsNullOrEmpty(str_curBriteto) && !string.IsNullOrEmpty(str_Info) && 
-                    str_curBriteto == str_Info)
+                if (!string.IsNullOrEmpty(tmpPrinterMachineCode) && !string.IsNullOrEmpty(tmpFileMachineCode) && 
+                    tmpPrinterMachineCode == tmpFileMachineCode)
                 {
-                    tmpb_Check = true;
-                    tmpfResult = true;
+                    tmpResult = true;
                 }
             }
             #endregion
 
-            return tmpfResult;
+            return tmpResult;
         }
         #endregion
 		#region Select file
@@ -241,7 +234,7 @@ namespace BRITETO.Printer.Settings
                 this.txtSelectedFile.Text = strFullFileName;
 
 
-                long lFileHeader = 0, flength;
+                long lFileOffset = 0, lFileLength;
                 long PackageSize;
                 String strFileName = Path.GetFileName(strFullFileName);
 
@@ -287,52 +280,52 @@ namespace BRITETO.Printer.Settings
                 {
                     byte[] hBuf = new byte[76];
 
-                    sFI = "";
-                    PackageCount = 0;
+                    M_FileInformation = "";
+                    M_PacketCount = 0;
 
-                    FileStream fQ = new FileStream(strFullFileName, FileMode.Open, FileAccess.Read);
+                    FileStream tmpFile = new FileStream(strFullFileName, FileMode.Open, FileAccess.Read);
                     try
                     {
-                        flength = fQ.Length;
-                        lFileHeader = 0;
+                        lFileLength = tmpFile.Length;
 
                         do
                         {
-                            PackageCount++;
+                            M_PacketCount++;
 
                             // The read length is not checked. A short tail leaves bytes from the
                             // previous header in hBuf.
-                            fQ.Read(hBuf, 0, 76);
+                            tmpFile.Read(hBuf, 0, 76);
 
-                            lFileHeader += 76;
-                            // Each package adds four comma-separated fields to sFI (name, size,
-                            // text from bytes 44..75, byte 8), and packages are separated by '|'.
-                            // Nulls are stripped from the fixed-width text fields.
-                            sFI += Encoding.Default.GetString(hBuf, 12, 32).Replace('\0'.ToString(), "") + ",";
+                            lFileOffset += 76;
+                            // Each package adds four comma-separated fields to M_FileInformation
+                            // (name, size, text from bytes 44..75, byte 8), and packages are
+                            // separated by '|'. Nulls are stripped from the fixed-width text
+                            // fields.
+                            M_FileInformation += Encoding.Default.GetString(hBuf, 12, 32).Replace("\0", "") + ",";
                             // Bytes 4..7 of each 76-byte header hold the package body size,
                             // little-endian: bytes 00 10 00 00 give 4096.
                             PackageSize = hBuf[4] + (hBuf[5] << 8) + (hBuf[6] << 16) + (hBuf[7] << 24);
                             // Each body counts as its size in 1024-byte packets, rounded up, plus
                             // one for its header. A 4096-byte body adds 4 and a 4097-byte body
                             // adds 5. The total is passed to DownloadGeneral as the packet count.
-                            PackageCount += (int)(PackageSize % 1024 == 0 ? PackageSize / 1024 : PackageSize / 1024 + 1);
-                            sFI += PackageSize.ToString() + ",";
-                            sFI += Encoding.Default.GetString(hBuf, 44, 32).Replace('\0'.ToString(), "") + ",";
-                            sFI += hBuf[8] + "|";
+                            M_PacketCount += (int)(PackageSize % 1024 == 0 ? PackageSize / 1024 : PackageSize / 1024 + 1);
+                            M_FileInformation += PackageSize.ToString() + ",";
+                            M_FileInformation += Encoding.Default.GetString(hBuf, 44, 32).Replace("\0", "") + ",";
+                            M_FileInformation += hBuf[8] + "|";
 
                             // Skips the body so the next read lands on the next header. The loop
                             // stops once the offset reaches the last byte of the file.
-                            fQ.Seek((long)PackageSize, SeekOrigin.Current);
-                            lFileHeader += (long)PackageSize;
-                        } while (lFileHeader < (flength - 1));
+                            tmpFile.Seek(PackageSize, SeekOrigin.Current);
+                            lFileOffset += PackageSize;
+                        } while (lFileOffset < (lFileLength - 1));
                         // Drops the trailing '|' before the string is raised through
                         // GetFileInformation.
-                        sFI = sFI.Substring(0, sFI.Length - 1);
+                        M_FileInformation = M_FileInformation.Substring(0, M_FileInformation.Length - 1);
                         OnGetFileInformation();
                     }
                     finally
                     {
-                        fQ.Close();
+                        tmpFile.Close();
                     }
                 }
             }
@@ -341,8 +334,7 @@ namespace BRITETO.Printer.Settings
 		#region Set button events
 		private void btnDownload_Click(object sender, EventArgs e)
 		{
-            bool tmpfResult = false;
-            string tmpfTip1 = "";
+            string tmpTip = "";
 
             if (string.IsNullOrEmpty(txtSelectedFile.Text))
             {
@@ -351,10 +343,9 @@ namespace BRITETO.Printer.Settings
             }
 
             #region 1.--
-            tmpfResult = CheckBritetoMachineCode(txtSelectedFile.Text, ref tmpfTip1);
             // A failed machine code check only asks the user. Confirming continues the download
             // anyway.
-            if (!tmpfResult)
+            if (!CheckBritetoMachineCode(txtSelectedFile.Text, ref tmpTip))
             {
                 if (!GlobalCmnVar.ShowDefQry(GlobalLangVar.SLang_All_00210253_14))
                     return;
@@ -412,14 +403,14 @@ namespace BRITETO.Printer.Settings
             // downloadCompleted reads it.
             ok = false;
 
-            downloadThread = new Thread(new ThreadStart(this.DownloadFonts));
+            downloadThread = new Thread(new ThreadStart(this.RunDownload));
             downloadThread.IsBackground = true;
             // IsBackground lets the application exit while a transfer is still running.
             downloadThread.Start();
 		}
 
         #region 下载字体
-        private void DownloadFonts()
+        private void RunDownload()
         {
             try
             {
@@ -443,7 +434,7 @@ namespace BRITETO.Printer.Settings
                 else if (this.DownFileType == GlobalConstVar.CV_DownFileType_BootImage_WithDoOtaInPacket)     //BootImage包中直接包含DoEnterOtaInPacket等OTA指令
                     ok = printer.BritetoDown_BootImage_WithDoOtaInPacket(this.txtSelectedFile.Text);
                 else if (this.DownFileType == "GeneralDL")
-                    ok = printer.DownloadGeneral(this.txtSelectedFile.Text, this.PackageCount);
+                    ok = printer.DownloadGeneral(this.txtSelectedFile.Text, this.M_PacketCount);
                 else if (this.DownFileType == GlobalConstVar.CV_DownFileType__02_Update_X1)
                     ok = printer.Update_X1(this.txtSelectedFile.Text);
                 #region 佳博(B型)固件升级(bin文件)
@@ -516,24 +507,23 @@ namespace BRITETO.Printer.Settings
                 if (e.EventType == DownloadNoticeEventType.WhatWeShouldDo)//process the progress bar
                 {
                     this.ProgressBarAction("Maximum", e.TotalPackageCount);
-                    this.tempTotal = e.TotalPackageCount;
                     // With fewer than 100 packets the step is 0, so the bar moves on every second
                     // packet. With 5000 packets it moves about every 51.
-                    this.tempInc = this.tempTotal / 100;
-                    this.tempNo = 0;
+                    this.M_RefreshInterval = e.TotalPackageCount / 100;
+                    this.M_PacketsSinceRefresh = 0;
                 }
                 else if (e.EventType == DownloadNoticeEventType.CompleteOnePacket)
                 {
                     // This throttles progress updates. Refreshing on every packet would slow the
                     // transfer.
-                    if (this.tempNo > this.tempInc)
+                    if (this.M_PacketsSinceRefresh > this.M_RefreshInterval)
                     {
                         this.ProgressBarAction("SetProgressValue", e.TotalDownloadedPackageCount);
-                        this.tempNo = 0;
+                        this.M_PacketsSinceRefresh = 0;
                     }
                     else
                     {
-                        this.tempNo++;
+                        this.M_PacketsSinceRefresh++;
                     }
                 }
                 else if (e.EventType == DownloadNoticeEventType.Error)
