@@ -197,11 +197,11 @@ namespace BRITETO.StandIn
                     return;
                 }
                 byte tmpNumber = tmpfReader.ReadByte();
-                byte tmpNot = tmpfReader.ReadByte();
+                byte tmpNumberComplement = tmpfReader.ReadByte();
                 byte[] tmpBlock = tmpfReader.ReadBytes((tmpLead == CV_SOH) ? 128 : 1024);
                 int tmpCrc = (tmpfReader.ReadByte() << 8) | tmpfReader.ReadByte();
 
-                if (((tmpNumber + tmpNot) != 255) || (Crc16(tmpBlock) != tmpCrc) || ((tmpNumber != 0) && (tmpBlocks + 1 == RefusePacket)))
+                if (((tmpNumber + tmpNumberComplement) != 255) || (Crc16(tmpBlock) != tmpCrc) || ((tmpNumber != 0) && (tmpBlocks + 1 == RefusePacket)))
                 {
                     Log("ymodem: block " + tmpNumber + " refused -> 15");
                     Answer(new byte[] { CV_NAK });

@@ -25,7 +25,7 @@ namespace BRITETO.Tests
         /// <summary>
         /// A control of the window by its field name.
         /// </summary>
-        private static T C<T>(Form tmpfForm, String tmpfName)
+        private static T Ctl<T>(Form tmpfForm, String tmpfName)
         {
             return TestEnv.Get<T>(tmpfForm, tmpfName);
         }
@@ -35,7 +35,7 @@ namespace BRITETO.Tests
         /// </summary>
         private static Boolean Checked(Form tmpfForm, String tmpfName)
         {
-            return C<RadioButton>(tmpfForm, tmpfName).Checked;
+            return Ctl<RadioButton>(tmpfForm, tmpfName).Checked;
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace BRITETO.Tests
         /// </summary>
         private void Write(Form tmpfForm)
         {
-            C<Button>(tmpfForm, "btnWrite").PerformClick();
+            Ctl<Button>(tmpfForm, "btnWrite").PerformClick();
             TestEnv.Pump(50);
         }
 
@@ -67,11 +67,11 @@ namespace BRITETO.Tests
             Form tmpForm = Open("--model TP808");
 
             Assert.True(Checked(tmpForm, "radioButton1"));
-            Assert.Equal(1, C<ComboBox>(tmpForm, "comboBox1").SelectedIndex);
-            Assert.Equal("12", C<ComboBox>(tmpForm, "cmbSignalLightFlashingTime").Text);
-            Assert.Equal(0, C<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex);
-            Assert.Equal(0, C<ComboBox>(tmpForm, "comboBox2").SelectedIndex);
-            Assert.False(C<GroupBox>(tmpForm, "groupBox3").Enabled);
+            Assert.Equal(1, Ctl<ComboBox>(tmpForm, "comboBox1").SelectedIndex);
+            Assert.Equal("12", Ctl<ComboBox>(tmpForm, "cmbSignalLightFlashingTime").Text);
+            Assert.Equal(0, Ctl<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex);
+            Assert.Equal(0, Ctl<ComboBox>(tmpForm, "comboBox2").SelectedIndex);
+            Assert.False(Ctl<GroupBox>(tmpForm, "groupBox3").Enabled);
             Assert.Empty(M_Env.Messages);
         }
 
@@ -80,10 +80,10 @@ namespace BRITETO.Tests
         {
             Form tmpForm = Open("--model TP808");
 
-            C<RadioButton>(tmpForm, "radioButton2").Checked = true;
-            C<ComboBox>(tmpForm, "cmbSignalLightFlashingTime").Text = "45";
-            C<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex = 0;
-            C<ComboBox>(tmpForm, "comboBox2").SelectedIndex = 0;
+            Ctl<RadioButton>(tmpForm, "radioButton2").Checked = true;
+            Ctl<ComboBox>(tmpForm, "cmbSignalLightFlashingTime").Text = "45";
+            Ctl<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex = 0;
+            Ctl<ComboBox>(tmpForm, "comboBox2").SelectedIndex = 0;
             Write(tmpForm);
 
             Assert.Equal(new String[] { "Settings saved" }, M_Env.Messages.ToArray());
@@ -99,9 +99,9 @@ namespace BRITETO.Tests
 
             tmpForm = Open("--model TP808");
             Assert.True(Checked(tmpForm, "radioButton2"));
-            Assert.Equal("45", C<ComboBox>(tmpForm, "cmbSignalLightFlashingTime").Text);
-            Assert.Equal(0, C<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex);
-            Assert.Equal(0, C<ComboBox>(tmpForm, "comboBox2").SelectedIndex);
+            Assert.Equal("45", Ctl<ComboBox>(tmpForm, "cmbSignalLightFlashingTime").Text);
+            Assert.Equal(0, Ctl<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex);
+            Assert.Equal(0, Ctl<ComboBox>(tmpForm, "comboBox2").SelectedIndex);
         }
 
         [Fact]
@@ -111,9 +111,9 @@ namespace BRITETO.Tests
             Form tmpForm = Open("--model TP80C");
 
             Assert.True(Checked(tmpForm, "radioButton6"));
-            C<RadioButton>(tmpForm, "radioButton5").Checked = true;
-            C<ComboBox>(tmpForm, "cmbCharacterFont").SelectedIndex = 1;
-            C<ComboBox>(tmpForm, "cmbFlashAfterCut").SelectedIndex = 1;
+            Ctl<RadioButton>(tmpForm, "radioButton5").Checked = true;
+            Ctl<ComboBox>(tmpForm, "cmbCharacterFont").SelectedIndex = 1;
+            Ctl<ComboBox>(tmpForm, "cmbFlashAfterCut").SelectedIndex = 1;
             Write(tmpForm);
 
             Assert.Equal(0, M_Env.StandIn.GetSetting(0x0A));
@@ -133,12 +133,12 @@ namespace BRITETO.Tests
             M_Env.StandIn.Dip[0] = 0x40;
             Form tmpForm = Open("--model " + tmpfModel);
 
-            C<ComboBox>(tmpForm, "comboBox1").SelectedIndex = tmpfIndex;
+            Ctl<ComboBox>(tmpForm, "comboBox1").SelectedIndex = tmpfIndex;
             Write(tmpForm);
 
             Assert.Equal(new byte[] { 0x40, (byte)tmpfDipBit }, M_Env.StandIn.Dip);
             Assert.Equal(tmpfLanguage, M_Env.StandIn.Language);
-            Assert.Equal(tmpfShown, C<ComboBox>(Open("--model " + tmpfModel), "comboBox1").SelectedIndex);
+            Assert.Equal(tmpfShown, Ctl<ComboBox>(Open("--model " + tmpfModel), "comboBox1").SelectedIndex);
         }
 
         [Theory]
@@ -153,7 +153,7 @@ namespace BRITETO.Tests
             Form tmpForm = Open("--model TP80N-M");
 
             Assert.Equal(tmpfShownOn, Checked(tmpForm, "radioButton6"));
-            C<RadioButton>(tmpForm, "radioButton6").Checked = true;
+            Ctl<RadioButton>(tmpForm, "radioButton6").Checked = true;
             Write(tmpForm);
 
             Assert.Equal("enable", M_Env.StandIn.GetGds(tmpfWritten));
@@ -166,8 +166,8 @@ namespace BRITETO.Tests
             M_Env.StandIn.SetGds("decode", "enable");
             Form tmpForm = Open("--model TP809");
 
-            Assert.Equal(0, C<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex);
-            C<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex = 1;
+            Assert.Equal(0, Ctl<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex);
+            Ctl<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex = 1;
             Write(tmpForm);
 
             Assert.Equal("disable", M_Env.StandIn.GetGds("decode"));
@@ -181,7 +181,7 @@ namespace BRITETO.Tests
         {
             Form tmpForm = Open("--model " + tmpfModel + " --language " + tmpfLanguage);
 
-            C<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex = -1;
+            Ctl<ComboBox>(tmpForm, "CmUTF_8ModeLable").SelectedIndex = -1;
             Write(tmpForm);
 
             Assert.Equal(new String[] { tmpfMessage }, M_Env.Messages.ToArray());
@@ -195,7 +195,7 @@ namespace BRITETO.Tests
         {
             Form tmpForm = Open("--model TP805L");
 
-            C<RadioButton>(tmpForm, "radioButton1").Checked = true;
+            Ctl<RadioButton>(tmpForm, "radioButton1").Checked = true;
             Write(tmpForm);
 
             Assert.Equal(new byte[] { 2 }, M_Env.StandIn.GetKey(1, Command_Key.PARA_arabic_print_mode));
@@ -213,8 +213,8 @@ namespace BRITETO.Tests
             M_Env.StandIn.SetKey(tmpfArea, Command_Key.PARA_HalfCutSteps, new byte[] { 5, 0 });
             Form tmpForm = Open("--model HI-TP808-BT --company Histone" + tmpfFactory);
 
-            Assert.Equal("5", C<ComboBox>(tmpForm, "comboBox3").Text);
-            C<ComboBox>(tmpForm, "comboBox3").Text = "3";
+            Assert.Equal("5", Ctl<ComboBox>(tmpForm, "comboBox3").Text);
+            Ctl<ComboBox>(tmpForm, "comboBox3").Text = "3";
             Write(tmpForm);
 
             Assert.Equal(new byte[] { 3, 0 }, M_Env.StandIn.GetKey(tmpfArea, Command_Key.PARA_HalfCutSteps));
@@ -246,13 +246,13 @@ namespace BRITETO.Tests
         public void EachModelShowsItsRowsWithoutGaps(String tmpfArgs, String tmpfRowsA, String tmpfRowsB)
         {
             Form tmpForm = Open(tmpfArgs);
-            TabControl tmpTabs = C<TabControl>(tmpForm, "tabcA");
+            TabControl tmpTabs = Ctl<TabControl>(tmpForm, "tabcA");
             String[] tmpAll = { "grpAutoFeedLabel", "groupBox3", "gpbLorvitec", "lblSignalLightFlashingTime", "UTF_8ModeLable", "label1", "label2" };
             int tmpBottom = CheckRows(tmpForm, tmpfRowsA, tmpAll);
 
             Assert.Equal(tmpBottom + GlobalConstVar.C_Pagec_TabTitleHeight, tmpTabs.Height);
-            Assert.Equal(tmpTabs.Bottom + 6, C<Button>(tmpForm, "btnWrite").Top);
-            Assert.Equal(tmpfRowsB != "", tmpTabs.TabPages.Contains(C<TabPage>(tmpForm, "tabpUserParaB")));
+            Assert.Equal(tmpTabs.Bottom + 6, Ctl<Button>(tmpForm, "btnWrite").Top);
+            Assert.Equal(tmpfRowsB != "", tmpTabs.TabPages.Contains(Ctl<TabPage>(tmpForm, "tabpUserParaB")));
             if (tmpfRowsB != "")
             {
                 tmpTabs.SelectedIndex = 1;
@@ -271,14 +271,14 @@ namespace BRITETO.Tests
 
             foreach (String tmpName in tmpfAll)
             {
-                Assert.Equal(Array.IndexOf(tmpRows, tmpName) >= 0, C<Control>(tmpfForm, tmpName).Visible);
+                Assert.Equal(Array.IndexOf(tmpRows, tmpName) >= 0, Ctl<Control>(tmpfForm, tmpName).Visible);
             }
             for (int i = 0; i < tmpRows.Length; i++)
             {
-                Control tmpRow = C<Control>(tmpfForm, tmpRows[i]);
+                Control tmpRow = Ctl<Control>(tmpfForm, tmpRows[i]);
 
                 Assert.Equal(i == 0 ? 6 : tmpBottom + Obj_Ult_BritetoParaManage.CV_RowGap, tmpRow.Top);
-                tmpBottom = tmpRow.Top + (tmpRow is GroupBox ? tmpRow.Height : C<Control>(tmpfForm, "cmbSignalLightFlashingTime").Height);
+                tmpBottom = tmpRow.Top + (tmpRow is GroupBox ? tmpRow.Height : Ctl<Control>(tmpfForm, "cmbSignalLightFlashingTime").Height);
             }
             return tmpBottom;
         }
@@ -288,9 +288,9 @@ namespace BRITETO.Tests
         {
             Form tmpForm = Open("--model TP80C --programmer");
 
-            Assert.Equal("Character font: Available", C<TextBox>(tmpForm, "txtSupport_CharacterFont").Text);
-            Assert.Equal("Flash after cut: write only", C<TextBox>(tmpForm, "txtSupport_FlashAfterCut").Text);
-            Assert.Equal("Support: Signal light flashing time: not supported", C<Label>(tmpForm, "lblSignalLightFlashingTime_Tip1").Text);
+            Assert.Equal("Character font: Available", Ctl<TextBox>(tmpForm, "txtSupport_CharacterFont").Text);
+            Assert.Equal("Flash after cut: write only", Ctl<TextBox>(tmpForm, "txtSupport_FlashAfterCut").Text);
+            Assert.Equal("Support: Signal light flashing time: not supported", Ctl<Label>(tmpForm, "lblSignalLightFlashingTime_Tip1").Text);
         }
 
         [Fact]
@@ -298,7 +298,7 @@ namespace BRITETO.Tests
         {
             Form tmpForm = Open("--model TP808");
 
-            C<Button>(tmpForm, "btnClose").PerformClick();
+            Ctl<Button>(tmpForm, "btnClose").PerformClick();
 
             Assert.True(tmpForm.IsDisposed);
         }
@@ -327,11 +327,11 @@ namespace BRITETO.Tests
         {
             Form tmpForm = Open("--model TP808 --language es-VE");
 
-            Assert.Equal("Configuración de parámetros", C<TabPage>(tmpForm, "tabpUserParaA").Text);
-            Assert.Equal("Tiempo de parpadeo de la luz de señal", C<Label>(tmpForm, "lblSignalLightFlashingTime").Text);
-            Assert.Equal("Modo de entrada UTF-8:", C<Label>(tmpForm, "UTF_8ModeLable").Text);
-            Assert.Equal("Reimpresión tras falta de papel", C<Label>(tmpForm, "label1").Text);
-            Assert.Equal("Fuente de caracteres: ", C<TextBox>(tmpForm, "txtlbl_CharacterFont").Text);
+            Assert.Equal("Configuración de parámetros", Ctl<TabPage>(tmpForm, "tabpUserParaA").Text);
+            Assert.Equal("Tiempo de parpadeo de la luz de señal", Ctl<Label>(tmpForm, "lblSignalLightFlashingTime").Text);
+            Assert.Equal("Modo de entrada UTF-8:", Ctl<Label>(tmpForm, "UTF_8ModeLable").Text);
+            Assert.Equal("Reimpresión tras falta de papel", Ctl<Label>(tmpForm, "label1").Text);
+            Assert.Equal("Fuente de caracteres: ", Ctl<TextBox>(tmpForm, "txtlbl_CharacterFont").Text);
         }
     }
 }

@@ -87,14 +87,14 @@ namespace BRITETO.Tests
             TestEnv.WaitFor(() => !tmpTimer.Enabled, 10);
         }
 
-        private static T C<T>(Form tmpfForm, String tmpfName)
+        private static T Ctl<T>(Form tmpfForm, String tmpfName)
         {
             return TestEnv.Get<T>(tmpfForm, tmpfName);
         }
 
         private static void Click(Form tmpfForm, String tmpfButton)
         {
-            C<Button>(tmpfForm, tmpfButton).PerformClick();
+            Ctl<Button>(tmpfForm, tmpfButton).PerformClick();
             TestEnv.Pump(50);
         }
 
@@ -106,7 +106,7 @@ namespace BRITETO.Tests
             List<String> tmpTips = new List<String>();
             Seed(1);
             Form tmpForm = M_Env.Start("--model", "TP585L", "--window", "FormSetting_TP585");
-            ToolStripStatusLabel tmpTip = C<ToolStripStatusLabel>(tmpForm, "toolStripStatusLabelA");
+            ToolStripStatusLabel tmpTip = Ctl<ToolStripStatusLabel>(tmpForm, "toolStripStatusLabelA");
 
             tmpTip.TextChanged += delegate { tmpTips.Add(tmpTip.Text); };
             tmpForm.Show();
@@ -115,30 +115,30 @@ namespace BRITETO.Tests
             Assert.Contains("Reading Baud Rate...", tmpTips);
             Assert.Contains("Reading Flow Control...", tmpTips);
             Assert.Equal("All parameters read.", tmpTip.Text);
-            Assert.True(C<Button>(tmpForm, "btnOK").Enabled);
-            Assert.Equal("9600", C<ComboBox>(tmpForm, "cmbBaudRate").Text);
-            Assert.Equal("8", C<ComboBox>(tmpForm, "cmbDataLength").Text);
-            Assert.Equal("DTR/DSR", C<ComboBox>(tmpForm, "cmbHandshaking").Text);
-            Assert.Equal("80mm(576dot)", C<ComboBox>(tmpForm, "cmbPaperWidth").Text);
-            Assert.Equal("3", C<ComboBox>(tmpForm, "comboBox1").Text);
-            Assert.Equal("BIG5", C<ComboBox>(tmpForm, "cmbChineseMode").Text);
-            Assert.Equal("WPC1252(Latin I)", C<ComboBox>(tmpForm, "cmbCodepage").Text);
-            Assert.True(C<RadioButton>(tmpForm, "radioButton1").Checked);
-            Assert.Equal(new[] { "3", "10", "5" }, new[] { C<TextBox>(tmpForm, "txtBeepTimes").Text,
-                C<TextBox>(tmpForm, "txtBeepingTime").Text, C<TextBox>(tmpForm, "txtTimeForStopBeeping").Text });
-            Assert.Equal(0, C<ComboBox>(tmpForm, "cbxCommPort").SelectedIndex);
-            Assert.Equal(2, C<ComboBox>(tmpForm, "comboBox8").SelectedIndex);
-            Assert.Equal("3", C<TextBox>(tmpForm, "txtFeedAfterPrint").Text);
-            Assert.True(C<ComboBox>(tmpForm, "comboBox9").Enabled);
+            Assert.True(Ctl<Button>(tmpForm, "btnOK").Enabled);
+            Assert.Equal("9600", Ctl<ComboBox>(tmpForm, "cmbBaudRate").Text);
+            Assert.Equal("8", Ctl<ComboBox>(tmpForm, "cmbDataLength").Text);
+            Assert.Equal("DTR/DSR", Ctl<ComboBox>(tmpForm, "cmbHandshaking").Text);
+            Assert.Equal("80mm(576dot)", Ctl<ComboBox>(tmpForm, "cmbPaperWidth").Text);
+            Assert.Equal("3", Ctl<ComboBox>(tmpForm, "comboBox1").Text);
+            Assert.Equal("BIG5", Ctl<ComboBox>(tmpForm, "cmbChineseMode").Text);
+            Assert.Equal("WPC1252(Latin I)", Ctl<ComboBox>(tmpForm, "cmbCodepage").Text);
+            Assert.True(Ctl<RadioButton>(tmpForm, "radioButton1").Checked);
+            Assert.Equal(new[] { "3", "10", "5" }, new[] { Ctl<TextBox>(tmpForm, "txtBeepTimes").Text,
+                Ctl<TextBox>(tmpForm, "txtBeepingTime").Text, Ctl<TextBox>(tmpForm, "txtTimeForStopBeeping").Text });
+            Assert.Equal(0, Ctl<ComboBox>(tmpForm, "cbxCommPort").SelectedIndex);
+            Assert.Equal(2, Ctl<ComboBox>(tmpForm, "comboBox8").SelectedIndex);
+            Assert.Equal("3", Ctl<TextBox>(tmpForm, "txtFeedAfterPrint").Text);
+            Assert.True(Ctl<ComboBox>(tmpForm, "comboBox9").Enabled);
 
             M_Env.StandIn.SetKey(1, Command_Key.PARA_uart_baudrate, BitConverter.GetBytes(115200));
             M_Env.StandIn.SetKey(1, Command_Key.PARA_chinese_mode, new byte[] { 0 });
             Click(tmpForm, "btnGet");
             WaitRead(tmpForm);
 
-            Assert.Equal("115200", C<ComboBox>(tmpForm, "cmbBaudRate").Text);
-            Assert.Equal(-1, C<ComboBox>(tmpForm, "cmbChineseMode").SelectedIndex);
-            Assert.False(C<ComboBox>(tmpForm, "cmbChineseMode").Enabled);
+            Assert.Equal("115200", Ctl<ComboBox>(tmpForm, "cmbBaudRate").Text);
+            Assert.Equal(-1, Ctl<ComboBox>(tmpForm, "cmbChineseMode").SelectedIndex);
+            Assert.False(Ctl<ComboBox>(tmpForm, "cmbChineseMode").Enabled);
         }
 
         [Fact]
@@ -147,28 +147,28 @@ namespace BRITETO.Tests
             Seed(0);
             Form tmpForm = Open("--model", "TP585L", "--factory");
 
-            C<ComboBox>(tmpForm, "cmbBaudRate").Text = "115200";
-            C<ComboBox>(tmpForm, "cmbDataLength").Text = "7";
-            C<ComboBox>(tmpForm, "comboBox6").SelectedIndex = 2;
-            C<ComboBox>(tmpForm, "cmbParitySelecttion").SelectedIndex = 2;
-            C<ComboBox>(tmpForm, "cmbHandshaking").SelectedIndex = 1;
-            C<ComboBox>(tmpForm, "comboBox1").Text = "5";
-            C<ComboBox>(tmpForm, "cmbChineseMode").Text = "Shift_JIS";
-            C<ComboBox>(tmpForm, "cmbPaperWidth").Text = "80mm(640dot)";
-            C<ComboBox>(tmpForm, "cmbCodepage").Text = "PC858(Multilingual Latin I+Euro)";
-            C<ComboBox>(tmpForm, "cmbInternatCharSet").SelectedIndex = 12;
-            C<RadioButton>(tmpForm, "radioButton2").Checked = true;
-            C<RadioButton>(tmpForm, "radioButton4").Checked = true;
-            C<TextBox>(tmpForm, "txtBeepTimes").Text = "7";
-            C<ComboBox>(tmpForm, "comboBox9").SelectedIndex = 1;
-            C<ComboBox>(tmpForm, "comboBox10").SelectedIndex = 1;
-            C<ComboBox>(tmpForm, "cbxCommPort").SelectedIndex = 1;
-            C<ComboBox>(tmpForm, "comboBox4").SelectedIndex = 3;
-            C<ComboBox>(tmpForm, "comboBox8").SelectedIndex = 6;
-            C<ComboBox>(tmpForm, "comboBox3").SelectedIndex = 1;
-            C<ComboBox>(tmpForm, "cmbSavePaperBack").Text = "40%";
-            C<TextBox>(tmpForm, "txtFeedAfterPrint").Text = "21";
-            C<TextBox>(tmpForm, "txtStartPageprtPosition").Text = "18";
+            Ctl<ComboBox>(tmpForm, "cmbBaudRate").Text = "115200";
+            Ctl<ComboBox>(tmpForm, "cmbDataLength").Text = "7";
+            Ctl<ComboBox>(tmpForm, "comboBox6").SelectedIndex = 2;
+            Ctl<ComboBox>(tmpForm, "cmbParitySelecttion").SelectedIndex = 2;
+            Ctl<ComboBox>(tmpForm, "cmbHandshaking").SelectedIndex = 1;
+            Ctl<ComboBox>(tmpForm, "comboBox1").Text = "5";
+            Ctl<ComboBox>(tmpForm, "cmbChineseMode").Text = "Shift_JIS";
+            Ctl<ComboBox>(tmpForm, "cmbPaperWidth").Text = "80mm(640dot)";
+            Ctl<ComboBox>(tmpForm, "cmbCodepage").Text = "PC858(Multilingual Latin I+Euro)";
+            Ctl<ComboBox>(tmpForm, "cmbInternatCharSet").SelectedIndex = 12;
+            Ctl<RadioButton>(tmpForm, "radioButton2").Checked = true;
+            Ctl<RadioButton>(tmpForm, "radioButton4").Checked = true;
+            Ctl<TextBox>(tmpForm, "txtBeepTimes").Text = "7";
+            Ctl<ComboBox>(tmpForm, "comboBox9").SelectedIndex = 1;
+            Ctl<ComboBox>(tmpForm, "comboBox10").SelectedIndex = 1;
+            Ctl<ComboBox>(tmpForm, "cbxCommPort").SelectedIndex = 1;
+            Ctl<ComboBox>(tmpForm, "comboBox4").SelectedIndex = 3;
+            Ctl<ComboBox>(tmpForm, "comboBox8").SelectedIndex = 6;
+            Ctl<ComboBox>(tmpForm, "comboBox3").SelectedIndex = 1;
+            Ctl<ComboBox>(tmpForm, "cmbSavePaperBack").Text = "40%";
+            Ctl<TextBox>(tmpForm, "txtFeedAfterPrint").Text = "21";
+            Ctl<TextBox>(tmpForm, "txtStartPageprtPosition").Text = "18";
             Click(tmpForm, "btnOK");
 
             Assert.Equal(new[] { "Settings saved" }, M_Env.Messages);
@@ -189,18 +189,18 @@ namespace BRITETO.Tests
             Assert.Equal(-1, Key(1, Command_Key.PARA_uart_stopbits));
 
             Form tmpAgain = Open("--model", "TP585L", "--factory");
-            Assert.Equal("115200", C<ComboBox>(tmpAgain, "cmbBaudRate").Text);
-            Assert.Equal("XON/XOFF", C<ComboBox>(tmpAgain, "cmbHandshaking").Text);
-            Assert.Equal("5", C<ComboBox>(tmpAgain, "comboBox1").Text);
-            Assert.Equal("Shift_JIS", C<ComboBox>(tmpAgain, "cmbChineseMode").Text);
-            Assert.Equal("80mm(640dot)", C<ComboBox>(tmpAgain, "cmbPaperWidth").Text);
-            Assert.Equal("PC858(Multilingual Latin I+Euro)", C<ComboBox>(tmpAgain, "cmbCodepage").Text);
-            Assert.True(C<RadioButton>(tmpAgain, "radioButton2").Checked && C<RadioButton>(tmpAgain, "radioButton4").Checked);
-            Assert.Equal("Non single USB", C<ComboBox>(tmpAgain, "cbxCommPort").Text);
-            Assert.Equal(1, C<ComboBox>(tmpAgain, "comboBox3").SelectedIndex);
-            Assert.Equal("40%", C<ComboBox>(tmpAgain, "cmbSavePaperBack").Text);
-            Assert.Equal("21", C<TextBox>(tmpAgain, "txtFeedAfterPrint").Text);
-            Assert.Equal("18", C<TextBox>(tmpAgain, "txtStartPageprtPosition").Text);
+            Assert.Equal("115200", Ctl<ComboBox>(tmpAgain, "cmbBaudRate").Text);
+            Assert.Equal("XON/XOFF", Ctl<ComboBox>(tmpAgain, "cmbHandshaking").Text);
+            Assert.Equal("5", Ctl<ComboBox>(tmpAgain, "comboBox1").Text);
+            Assert.Equal("Shift_JIS", Ctl<ComboBox>(tmpAgain, "cmbChineseMode").Text);
+            Assert.Equal("80mm(640dot)", Ctl<ComboBox>(tmpAgain, "cmbPaperWidth").Text);
+            Assert.Equal("PC858(Multilingual Latin I+Euro)", Ctl<ComboBox>(tmpAgain, "cmbCodepage").Text);
+            Assert.True(Ctl<RadioButton>(tmpAgain, "radioButton2").Checked && Ctl<RadioButton>(tmpAgain, "radioButton4").Checked);
+            Assert.Equal("Non single USB", Ctl<ComboBox>(tmpAgain, "cbxCommPort").Text);
+            Assert.Equal(1, Ctl<ComboBox>(tmpAgain, "comboBox3").SelectedIndex);
+            Assert.Equal("40%", Ctl<ComboBox>(tmpAgain, "cmbSavePaperBack").Text);
+            Assert.Equal("21", Ctl<TextBox>(tmpAgain, "txtFeedAfterPrint").Text);
+            Assert.Equal("18", Ctl<TextBox>(tmpAgain, "txtStartPageprtPosition").Text);
         }
 
         [Fact]
@@ -210,9 +210,9 @@ namespace BRITETO.Tests
             M_Env.StandIn.SetKey(1, Command_Key.PARA_com_port_select, new byte[] { 0 });
             Form tmpForm = Open("--model", "TP585");
 
-            Assert.Equal("Bluetooth", C<ComboBox>(tmpForm, "cbxCommPort").Text);
-            Assert.False(C<TextBox>(tmpForm, "txtStartPageprtPosition").Enabled);
-            C<ComboBox>(tmpForm, "cbxCommPort").SelectedIndex = 0;
+            Assert.Equal("Bluetooth", Ctl<ComboBox>(tmpForm, "cbxCommPort").Text);
+            Assert.False(Ctl<TextBox>(tmpForm, "txtStartPageprtPosition").Enabled);
+            Ctl<ComboBox>(tmpForm, "cbxCommPort").SelectedIndex = 0;
             Click(tmpForm, "btnOK");
 
             Assert.Equal(1, M_Env.StandIn.SaveCount);
@@ -232,7 +232,7 @@ namespace BRITETO.Tests
             Seed(0);
             Form tmpForm = Open("--model", "TP585", "--factory", "--language", "es-VE");
 
-            C<TextBox>(tmpForm, "txtStartPageprtPosition").Text = tmpfText;
+            Ctl<TextBox>(tmpForm, "txtStartPageprtPosition").Text = tmpfText;
             Click(tmpForm, "btnOK");
 
             Assert.Equal(new[] { "Posición inicial de impresión debe ser un número de 0 a 18." }, M_Env.Messages);
@@ -250,8 +250,8 @@ namespace BRITETO.Tests
             Form tmpForm = Open("--model", "TP585");
 
             M_Env.StandIn.RefusedKeys.Add(tmpfRefusedKey);
-            C<ComboBox>(tmpForm, "comboBox1").Text = "6";
-            C<ComboBox>(tmpForm, "cmbBaudRate").Text = "4800";
+            Ctl<ComboBox>(tmpForm, "comboBox1").Text = "6";
+            Ctl<ComboBox>(tmpForm, "cmbBaudRate").Text = "4800";
             Click(tmpForm, "btnOK");
 
             Assert.Equal(new[] { "Saving the settings failed!" }, M_Env.Messages);
@@ -288,8 +288,8 @@ namespace BRITETO.Tests
         {
             Seed(1);
             Form tmpForm = Open("--model", tmpfModel);
-            TabControl tmpTabs = C<TabControl>(tmpForm, "tabcA");
-            Control tmpControl = C<Control>(tmpForm, tmpfControl);
+            TabControl tmpTabs = Ctl<TabControl>(tmpForm, "tabcA");
+            Control tmpControl = Ctl<Control>(tmpForm, tmpfControl);
 
             if (tmpControl is TabPage)
             {
@@ -310,8 +310,8 @@ namespace BRITETO.Tests
         public void DensityListsFollowTheModelList()
         {
             Seed(1);
-            Assert.Equal(8, C<ComboBox>(Open("--model", "TP585"), "comboBox1").Items.Count);
-            Assert.Equal(4, C<ComboBox>(Open("--model", "TP80A"), "comboBox1").Items.Count);
+            Assert.Equal(8, Ctl<ComboBox>(Open("--model", "TP585"), "comboBox1").Items.Count);
+            Assert.Equal(4, Ctl<ComboBox>(Open("--model", "TP80A"), "comboBox1").Items.Count);
         }
 
         [Fact]
@@ -319,20 +319,20 @@ namespace BRITETO.Tests
         {
             Seed(1);
             Form tmpForm = Open("--model", "TP585");
-            TabPage tmpBuzzer = C<TabPage>(tmpForm, "tabpUserParaBuzzer");
-            ComboBox tmpSound = C<ComboBox>(tmpForm, "comboBox5");
-            ComboBox tmpLanguage = C<ComboBox>(tmpForm, "cmbLanguageModel");
-            ComboBox tmpEncoding = C<ComboBox>(tmpForm, "cmbChineseMode");
+            TabPage tmpBuzzer = Ctl<TabPage>(tmpForm, "tabpUserParaBuzzer");
+            ComboBox tmpSound = Ctl<ComboBox>(tmpForm, "comboBox5");
+            ComboBox tmpLanguage = Ctl<ComboBox>(tmpForm, "cmbLanguageModel");
+            ComboBox tmpEncoding = Ctl<ComboBox>(tmpForm, "cmbChineseMode");
 
             tmpSound.SelectedIndex = 1;
             Assert.Null(tmpBuzzer.Parent);
-            Assert.True(C<ComboBox>(tmpForm, "comboBox8").Visible);
+            Assert.True(Ctl<ComboBox>(tmpForm, "comboBox8").Visible);
             tmpSound.SelectedIndex = 0;
-            Assert.Same(C<TabControl>(tmpForm, "tabcA"), tmpBuzzer.Parent);
-            Assert.False(C<ComboBox>(tmpForm, "comboBox8").Visible);
+            Assert.Same(Ctl<TabControl>(tmpForm, "tabcA"), tmpBuzzer.Parent);
+            Assert.False(Ctl<ComboBox>(tmpForm, "comboBox8").Visible);
 
-            C<CheckBox>(tmpForm, "checkBox1").Checked = false;
-            Assert.False(C<GroupBox>(tmpForm, "groupBox2").Enabled || C<GroupBox>(tmpForm, "grpCutPaperPower").Enabled);
+            Ctl<CheckBox>(tmpForm, "checkBox1").Checked = false;
+            Assert.False(Ctl<GroupBox>(tmpForm, "groupBox2").Enabled || Ctl<GroupBox>(tmpForm, "grpCutPaperPower").Enabled);
 
             tmpLanguage.SelectedIndex = 1;
             Assert.Equal(-1, tmpEncoding.SelectedIndex);
@@ -356,8 +356,8 @@ namespace BRITETO.Tests
             Form tmpForm = Open("--model", "TP585");
             KeyPressEventArgs tmpLetter = new KeyPressEventArgs('a');
             KeyPressEventArgs tmpDigit = new KeyPressEventArgs('7');
-            TextBox tmpTimes = C<TextBox>(tmpForm, "txtBeepTimes");
-            TextBox tmpTime = C<TextBox>(tmpForm, "txtBeepingTime");
+            TextBox tmpTimes = Ctl<TextBox>(tmpForm, "txtBeepTimes");
+            TextBox tmpTime = Ctl<TextBox>(tmpForm, "txtBeepingTime");
 
             TestEnv.Call(tmpForm, "CheckImportNumber", tmpTimes, tmpLetter);
             TestEnv.Call(tmpForm, "CheckImportNumber", tmpTimes, tmpDigit);

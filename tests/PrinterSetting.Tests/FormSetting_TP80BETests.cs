@@ -110,7 +110,7 @@ namespace BRITETO.Tests
             foreach (String tmpItem in tmpfState.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 String[] tmpv = tmpItem.Split('=');
-                String[] tmpKey = tmpv[0].Split(':');
+                String[] tmpAreaAndKey = tmpv[0].Split(':');
                 String tmpHeld;
                 if (tmpv[0] == "ad")
                 {
@@ -125,8 +125,8 @@ namespace BRITETO.Tests
                     tmpHeld = M_Env.StandIn.ResetCount.ToString();
                 else
                 {
-                    byte tmpArea = tmpKey.Length > 1 ? byte.Parse(tmpKey[0]) : (byte)1;
-                    ushort tmpKeyNo = Convert.ToUInt16(tmpKey[tmpKey.Length - 1], 16);
+                    byte tmpArea = tmpAreaAndKey.Length > 1 ? byte.Parse(tmpAreaAndKey[0]) : (byte)1;
+                    ushort tmpKeyNo = Convert.ToUInt16(tmpAreaAndKey[tmpAreaAndKey.Length - 1], 16);
                     if (!tmpfCheck) M_Env.StandIn.SetKey(tmpArea, tmpKeyNo, Array.ConvertAll(tmpv[1].Split(' '), tmpfHex => Convert.ToByte(tmpfHex, 16)));
                     byte[] tmpBytes = M_Env.StandIn.GetKey(tmpArea, tmpKeyNo);
                     tmpHeld = tmpBytes == null ? "-" : BRITETO.StandIn.StandInPrinter.Hex(tmpBytes);
